@@ -1,0 +1,9 @@
+namespace CS
+{
+    class CsPreferences
+    {
+        public static string sMessage001 = "This ...";
+        public static int iAlignmentOffsetLimit = 100;
+    }
+
+}

@@ -1,0 +1,29 @@
+using Autodesk.AutoCAD.ApplicationServices.Core;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.EditorInput;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.Colors;
+using System.Data.SqlClient;
+
+using Document = Autodesk.AutoCAD.ApplicationServices.Document;
+
+
+namespace CS
+{
+    internal class CsSettings
+    {
+
+
+        public static void OsnapSetEndpoint()
+            {
+
+            Application.SetSystemVariable(
+                    "AUTOSNAP",
+                    39);
+
+            System.Windows.Forms.MessageBox.Show(@"ASE just changed 'AUTOSNAP' to 'ENDp'. Check it out, man... I mean, 'please verify this!...'");
+
+            }
+        }
+}

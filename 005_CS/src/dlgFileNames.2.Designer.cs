@@ -1,0 +1,7 @@
+namespace CS
+{
+    partial class dlgFileNames
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace CS
+{
+    public partial class dlgFileNames : Form
+    {
+        public dlgFileNames()
+        {
+            InitializeComponent();
+        }
+    }
+}
