@@ -13,6 +13,7 @@ using ArxDbg = Autodesk.AutoCAD.DatabaseServices;
 using LispAssembly = CS.AseCommandInterface;
 using AcCi = Autodesk.Civil.ApplicationServices;
 using CS;
+using Exception = System.Exception;
 
 
 //-----------------Change "CS" to the name of your project------------------

@@ -17,7 +17,6 @@ using Acad = Autodesk.AutoCAD.ApplicationServices.Application;
 using AcActance = Autodesk.AutoCAD.ApplicationServices.Application;
 using AcDbSymbolTableRecord = Autodesk.AutoCAD.DatabaseServices.SymbolTableRecord;
 using AcDbSymbolTable = Autodesk.AutoCAD.DatabaseServices.SymbolTable;
-using AcCmCommand = Autodesk.AutoCAD.Runtime.Command;
 
 
 namespace CS

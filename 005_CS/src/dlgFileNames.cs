@@ -12,6 +12,11 @@ namespace CS
 {
     public partial class dlgFileNames : Form
     {
+        public dlgFileNames()
+        {
+            InitializeComponent();
+        }
+
         private void dlgFileNames_Load(object sender, EventArgs e)
         {
             if (CsRegistry.GetTimer01Status() == "0")

@@ -76,7 +76,7 @@ namespace DataFormatting
 
 
                 mResBuf = new ResultBuffer(
-                   new TypedValue((Int32)LispDataType.Real, radians)
+                   new TypedValue((Int32)LispDataType.Double, radians)
                );
             }
 
@@ -105,7 +105,7 @@ namespace DataFormatting
 
 
                 mResBuf = new ResultBuffer(
-                   new TypedValue((Int32)LispDataType.Real, degrees)
+                   new TypedValue((Int32)LispDataType.Double, degrees)
                );
             }
 

@@ -13,7 +13,7 @@ using Autodesk.Civil.DatabaseServices;
 
 using Application = Autodesk.AutoCAD.ApplicationServices.Application;
 
-namespace ZALVETIA
+namespace CS
 {
     class CsObjectCreation
     {

@@ -1,7 +1,0 @@
-namespace CS
-{
-    partial class dlgFileNames
-    {
-
-    }
-}

@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Starts the program as a user runs it: the vendor portal stand-in on 127.0.0.1 (reached through
+# http_proxy), then AcadHost with the parts, in the working folder run/ (which stands for the Windows
+# machine: the support files that ship with the code are copied there). Build first: dotnet build Parts.slnx
+set -euo pipefail
+root=$(cd "$(dirname "$0")/.." && pwd)
+work=${ACADHOST_WORK:-$root/run}
+port=${PORTAL_PORT:-8787}
+mkdir -p "$work"
+cd "$work"
+parts=()
+for p in 004_acObjectCreation 006_DataFormatting 007_GeometricSolutions; do
+  parts+=("$root/$p/bin/Debug/net48/$p.dll")
+done
+mono "$root/stubs/VendorPortal/bin/Debug/net48/VendorPortal.exe" "$port" >/dev/null &
+portal=$!
+trap 'kill $portal 2>/dev/null' EXIT
+export http_proxy=http://127.0.0.1:$port
+host=(mono "$root/stubs/AcadHost/bin/Debug/net48/AcadHost.exe" "${parts[@]}")
+if [ -z "${DISPLAY:-}" ]; then host=(xvfb-run -a "${host[@]}"); fi
+"${host[@]}"
