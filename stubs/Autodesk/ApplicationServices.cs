@@ -146,6 +146,20 @@ namespace Autodesk.AutoCAD.ApplicationServices
         }
     }
 
+    public sealed class DocumentWindow
+    {
+        internal DocumentWindow(Document document) { Document = document; }
+        public Document Document { get; }
+        public string Text => Document.Name;
+    }
+
+    /// <summary>One window for each open document.</summary>
+    public sealed class DocumentWindowCollection : IEnumerable
+    {
+        public int Count => HostSession.Documents.Count;
+        public IEnumerator GetEnumerator() => HostSession.Documents.Cast<Document>().Select(d => new DocumentWindow(d)).ToList().GetEnumerator();
+    }
+
     public static class DocumentCollectionExtension
     {
         public static Document Add(this DocumentCollection collection, string templateFileName) => collection.Open(templateFileName, true);
@@ -163,6 +177,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public static WinForms.DialogResult ShowModalDialog(WinForms.IWin32Window owner, WinForms.Form formToShow) => HostSession.ShowModal(formToShow);
         public static WinForms.DialogResult ShowModalDialog(WinForms.IWin32Window owner, WinForms.Form formToShow, bool persist) => HostSession.ShowModal(formToShow);
         public static void ShowModelessDialog(WinForms.Form formToShow) => HostSession.ShowModeless(formToShow);
+        public static DocumentWindowCollection DocumentWindowCollection => new DocumentWindowCollection();
         public static void ShowModelessDialog(WinForms.IWin32Window owner, WinForms.Form formToShow) => HostSession.ShowModeless(formToShow);
     }
 }

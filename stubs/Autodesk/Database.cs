@@ -169,7 +169,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             ["STYLE"] = typeof(TextStyleTableRecord), ["REGAPP"] = typeof(RegAppTableRecord), ["DICTIONARY"] = typeof(DBDictionary),
             ["XRECORD"] = typeof(Xrecord), ["LINE"] = typeof(Line), ["ARC"] = typeof(Arc), ["CIRCLE"] = typeof(Circle),
             ["LWPOLYLINE"] = typeof(Polyline), ["POLYLINE3D"] = typeof(Polyline3d), ["TEXT"] = typeof(DBText),
-            ["INSERT"] = typeof(BlockReference), ["XLINE"] = typeof(Xline),
+            ["INSERT"] = typeof(BlockReference), ["XLINE"] = typeof(Xline), ["ALIGNMENT"] = typeof(Civil.DatabaseServices.Alignment),
+            ["SITE"] = typeof(Civil.DatabaseServices.Site), ["TINSURFACE"] = typeof(Civil.DatabaseServices.TinSurface),
         };
 
         private static DBObject Create(string kind) => Kinds.TryGetValue(kind, out Type t) ? (DBObject)Activator.CreateInstance(t, true) : throw new InvalidDataException("unknown kind " + kind);

@@ -9,6 +9,8 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
+    public enum DxfCode { Operator = -4, Start = 0, Text = 1, BlockName = 2, LinetypeName = 6, TextStyleName = 7, LayerName = 8, Color = 62, ExtendedDataRegAppName = 1001 }
+
     public enum OpenMode { ForRead = 0, ForWrite = 1, ForNotify = 2 }
 
     public struct Handle
