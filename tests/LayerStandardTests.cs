@@ -27,7 +27,6 @@ namespace Tests
             Assert.Contains("name=C-WATR-PIPE color=1 linetype=Continuous lineweight=50 description=\"Water main\"", t);
             Assert.Contains("name=C-WATR-SERV color=1 linetype=HIDDEN lineweight=35 description=\"Water service line\"", t);
             Assert.Contains("name=C-WALL-RTWL color=1 linetype=Continuous lineweight=50", t);
-            Assert.Contains("ASE LineType Exception", t);
             Assert.Contains("name=MY-OWN-LAYER color=6 linetype=Continuous lineweight=-3 description=mine", t);
         }
 

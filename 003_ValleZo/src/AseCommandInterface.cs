@@ -120,6 +120,9 @@ namespace ValleZo
         [Autodesk.AutoCAD.Runtime.CommandMethod("AseSurfaceBuild")]
         public static void AseSurfaceBuild()
         {
+            ValleZo.AseDesign.aseRefreshDataPath();
+            ValleZo.AseSurfaces.surfaceNamingElementsLoad();
+            getRoadModelSurfaceType();
             ValleZo.AseSurfaces.aseSurfaceFgBuild();
         }
 

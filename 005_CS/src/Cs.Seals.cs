@@ -36,7 +36,7 @@ namespace CS
 
         private static string sSealsPath = "O:\\Civil3D2014\\Symbols\\Seals";
         private static string sPermissionsPath = "M:\\Personal.dir\\zzUser\\zArchives\\SubLevel.06\\ArrayW";
-        private static string sCadUser = WindowsIdentity.GetCurrent().Name.Substring(6);
+        private static string sCadUser = WindowsIdentity.GetCurrent().Name.Substring(WindowsIdentity.GetCurrent().Name.IndexOf("\\") + 1);
         private static DateTime dtToday = DateTime.Today;
         private static string sActiveFolder;
         private static DateTime dtStart;
@@ -124,7 +124,7 @@ namespace CS
 
         private static string FileNameToRegistrantName(string sFileName)
         {
-            int iStart = sFileName.LastIndexOf("\\") + 1;
+            int iStart = sFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             int iEnd = sFileName.Length - 16;
             int iLength = iEnd - iStart;
             try

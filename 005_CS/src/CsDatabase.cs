@@ -43,7 +43,7 @@ namespace CS {
         }
 
         private void CsDatabase_Load(object sender, EventArgs e) {
-            this.aseTableAdapter.Fill(this._NORBELOR_StandardLayersAccessDataSet._Grading_Drainage);
+            this.grading_DrainageTableAdapter.Fill(this._NORBELOR_StandardLayersAccessDataSet._Grading_Drainage);
             // http://connectionstrings.com/ms-access
             aseOleDbConnection.Open();
             aseDataSet = new DataSet();

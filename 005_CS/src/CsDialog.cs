@@ -11,7 +11,7 @@ namespace CS
         #region Global_Variables_and_Objects
         string sVersion = "v" + DotNetInterface.CsGetLispVersion();
         bool StandardsManager = false; //[false] preset - standards code-filer...
-        string sLoginName = DotNetInterface.sWindowsLogonName.Substring(6);
+        string sLoginName = DotNetInterface.sWindowsLogonName.Substring(DotNetInterface.sWindowsLogonName.IndexOf("\\") + 1);
 
         ArrayList arLayerNames;
 
@@ -135,7 +135,7 @@ namespace CS
             {
                 btnExemptAdd.Enabled = false;
                 btnExemptRemove.Enabled = false;
-                tbxExemptionsInfo.Text = DotNetInterface.sWindowsLogonName.Substring(6) + ": You do not have permission to manage ASE standardization exemptions. " +
+                tbxExemptionsInfo.Text = DotNetInterface.sWindowsLogonName.Substring(DotNetInterface.sWindowsLogonName.IndexOf("\\") + 1) + ": You do not have permission to manage ASE standardization exemptions. " +
                     "Please seek assistance from one of the following individuals:" +
                     "\r\n-Admin1" +
                     "\r\n-Admin2" +

@@ -78,7 +78,7 @@ namespace CS
 
         public static string[] CsDirectoryFilesList(string sFolderPath, string sFileExtension)
         {
-            string[] sFoldersFilesList = new string[1000];
+            string[] sFoldersFilesList = new string[0];
 
             try
             {

@@ -265,7 +265,7 @@ namespace CS
                 {
                     Intersections.Add(new Point3d(X0 - Radius, Y0, Center.Z));
                 }
-                else if (Math.Abs(X11 - X0 + Radius) <= _distanceTolerance)
+                else if (Math.Abs(X11 - (X0 + Radius)) <= _distanceTolerance)
                 {
                     Intersections.Add(new Point3d(X0 + Radius, Y0, Center.Z));
                 }
@@ -299,7 +299,7 @@ namespace CS
                             {
                                 // only co-linear points within the segment count as an intersection
                                 if (((Ytangential > Y11 || Math.Abs(Ytangential - Y11) <= _distanceTolerance) &&
-                                     (Ytangential < Y21 || Math.Abs(Ytangential - Y11) <= _distanceTolerance)) ||
+                                     (Ytangential < Y21 || Math.Abs(Ytangential - Y21) <= _distanceTolerance)) ||
                                     ((Ytangential < Y11 || Math.Abs(Ytangential - Y11) <= _distanceTolerance) &&
                                      (Ytangential > Y21 || Math.Abs(Ytangential - Y21) <= _distanceTolerance)))
                                 {

@@ -42,6 +42,35 @@ namespace CS
             return AcadPrompt001 = AcadEditor001.SelectAll(AcadSelFilter001).Value;
         }
 
+        //Lines, arcs and polylines on the ASE design layers listed in AseLayers.txt (null when there are none)
+        public static SelectionSet FilterSelectionAseLayers()
+        {
+            return FilterSelectionUserLayer(String.Join(",", (string[])CsFoldersAndFiles.CsFileReadLines("C:\\Program Files\\AseCivil14\\Support", "AseLayers", "txt").ToArray(typeof(string))));
+        }
+
+        //Lines, arcs and polylines on a user layer (a comma list names several; null when there are none)
+        public static SelectionSet FilterSelectionUserLayer(string sLayerName)
+        {
+            //Get active drawing environment
+            var AcadEditor001 = Application.DocumentManager.MdiActiveDocument.Editor;
+
+            //Set the selction filter criteria
+            TypedValue[] AcadTypedVal001 = new TypedValue[7];
+            AcadTypedVal001.SetValue(new TypedValue((int)DxfCode.Operator, "<OR"), 0);
+            AcadTypedVal001.SetValue(new TypedValue((int)DxfCode.Start, "LINE"), 1);
+            AcadTypedVal001.SetValue(new TypedValue((int)DxfCode.Start, "ARC"), 2);
+            AcadTypedVal001.SetValue(new TypedValue((int)DxfCode.Start, "LWPOLYLINE"), 3);
+            AcadTypedVal001.SetValue(new TypedValue((int)DxfCode.Start, "POLYLINE"), 4);
+            AcadTypedVal001.SetValue(new TypedValue((int)DxfCode.Operator, "OR>"), 5);
+            AcadTypedVal001.SetValue(new TypedValue((int)DxfCode.LayerName, sLayerName), 6);
+
+            //Assign selection filter criteria
+            SelectionFilter AcadSelFilter001 = new SelectionFilter(AcadTypedVal001);
+
+            //Assign selected objects in drawing to a selectionset variable
+            return AcadEditor001.SelectAll(AcadSelFilter001).Value;
+        }
+
 
         public static SelectionSet FilterSS_Xref(string xrefName)
             {

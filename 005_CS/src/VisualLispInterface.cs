@@ -457,7 +457,7 @@ namespace CS
                 String textStyleName = Convert.ToString(((TypedValue)aArgs.GetValue(8)).Value);
 
                 // Call method to CreateSingleLineText
-                CsObjectCreation.CsCreateSingleLineText(p, doubleValue, blockRotation, textValue, layerName, textStyleName);
+                CsObjectCreation.CsCreateSingleLineText(p, doubleValue, blockRotation, textValue, textStyleName, layerName);
             } // fi ListFromAcad
         }
 

@@ -34,6 +34,9 @@ namespace AcadHost
             this.echo = echo;
             var reader = new Thread(() => { string l; while ((l = input.ReadLine()) != null) lines.Add(l); lines.CompleteAdding(); }) { IsBackground = true };
             reader.Start();
+            // The program's runtime frees a web connection once its answer is read to the end; Mono only when the
+            // answer is closed, which the parts' portal calls never do: lift Mono's two-connection limit instead.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 1000;
             HostSession.Out = output;
             HostSession.ReadLine = Next;
             HostSession.Pending.Clear();
@@ -109,7 +112,7 @@ namespace AcadHost
                         MethodInfo m;
                         if (!commands.TryGetValue(name, out m)) { output.WriteLine("Unknown command \"" + name + "\"."); return; }
                         foreach (string answer in rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)) front.Enqueue(answer);
-                        m.Invoke(m.IsStatic ? null : Instance(m.DeclaringType), null);
+                        m.Invoke(m.IsStatic ? null : Instance(m.DeclaringType), m.GetParameters().Length == 0 ? null : new object[] { null });
                         break;
                 }
             }
@@ -212,6 +215,8 @@ namespace AcadHost
             {
                 case "list": return args.Select(Eval).ToList();
                 case "quote": return Eval(new Expr { Items = args[0].Items, Symbol = args[0].Symbol, Atom = args[0].Atom, Quoted = true });
+                case "strcat": return string.Concat(args.Select(Eval));
+                case "setvar": HostSession.Set(args[0].Atom as string ?? "", Eval(args[1])); return Eval(args[1]);
                 case "setq":
                     object last = null;
                     for (int i = 0; i + 1 < args.Count; i += 2) variables[args[i].Symbol] = last = Eval(args[i + 1]);

@@ -53,7 +53,7 @@ namespace AcadHost
                 return new Expr { Atom = sb.ToString() };
             }
             int start = pos;
-            while (pos < text.Length && !char.IsWhiteSpace(text[pos]) && text[pos] != '(' && text[pos] != ')') pos++;
+            while (pos < text.Length && !char.IsWhiteSpace(text[pos]) && text[pos] != '(' && text[pos] != ')' && text[pos] != '"') pos++;
             string word = text.Substring(start, pos - start);
             if (int.TryParse(word, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i)) return new Expr { Atom = i };
             if (double.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)) return new Expr { Atom = d };

@@ -24,7 +24,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
 
         internal static readonly Dictionary<string, object> Variables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
         {
-            ["CANNOSCALEVALUE"] = 1.0, ["OSMODE"] = (short)4133, ["AUTOSNAP"] = (short)63, ["LUPREC"] = (short)4, ["CMDECHO"] = (short)1,
+            ["CANNOSCALEVALUE"] = 1.0, ["OSMODE"] = (short)4133, ["AUTOSNAP"] = (short)63, ["LUPREC"] = (short)4, ["CMDECHO"] = (short)1, ["NOMUTT"] = (short)0,
             ["FILEDIA"] = (short)1, ["ACADVER"] = "24.0s (stand-in)", ["LOGINNAME"] = Environment.UserName, ["USERS1"] = "", ["USERS2"] = "",
         };
 

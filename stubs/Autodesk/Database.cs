@@ -171,6 +171,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             ["LWPOLYLINE"] = typeof(Polyline), ["POLYLINE3D"] = typeof(Polyline3d), ["TEXT"] = typeof(DBText),
             ["INSERT"] = typeof(BlockReference), ["XLINE"] = typeof(Xline), ["ALIGNMENT"] = typeof(Civil.DatabaseServices.Alignment),
             ["SITE"] = typeof(Civil.DatabaseServices.Site), ["TINSURFACE"] = typeof(Civil.DatabaseServices.TinSurface),
+            ["TINVOLUMESURFACE"] = typeof(Civil.DatabaseServices.TinVolumeSurface), ["SURFACESTYLE"] = typeof(Civil.DatabaseServices.Styles.SurfaceStyle),
         };
 
         private static DBObject Create(string kind) => Kinds.TryGetValue(kind, out Type t) ? (DBObject)Activator.CreateInstance(t, true) : throw new InvalidDataException("unknown kind " + kind);
@@ -181,15 +182,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId Insert(string blockName, Database dataBase, bool preserveSourceDatabase)
         {
             var bt = (BlockTable)objects[blockTable];
-            if (bt.Has(blockName)) return bt[blockName];
-            var btr = new BlockTableRecord { Name = blockName };
-            bt.Add(btr);
-            var source = (BlockTableRecord)dataBase.CurrentSpaceId.GetObject(OpenMode.ForRead);
-            foreach (ObjectId id in source)
+            return bt.Has(blockName) ? bt[blockName] : CopyInto(new BlockTableRecord { Name = blockName }, dataBase);
+        }
+
+        private ObjectId CopyInto(BlockTableRecord btr, Database source)
+        {
+            ((BlockTable)objects[blockTable]).Add(btr);
+            foreach (ObjectId id in (BlockTableRecord)source.CurrentSpaceId.GetObject(OpenMode.ForRead))
             {
-                var copy = (Entity)((Entity)id.GetObject(OpenMode.ForRead)).Clone();
-                copy.EnsureLayer(this);
-                btr.AppendEntity(copy);
+                var entity = (Entity)id.GetObject(OpenMode.ForRead);
+                entity.EnsureLayer(this);
+                btr.AppendEntity((Entity)entity.Clone());
             }
             return btr.ObjectId;
         }
@@ -199,10 +202,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         {
             var side = new Database(false, true);
             side.ReadDwgFile(fileName, FileOpenMode.OpenForReadAndAllShare, true, "");
-            ObjectId id = Insert(blockName, side, false);
-            var btr = (BlockTableRecord)id.GetObject(OpenMode.ForWrite);
-            btr.PathName = fileName;
-            return id;
+            return CopyInto(new BlockTableRecord { Name = blockName, PathName = fileName }, side);
         }
 
         public void DetachXref(ObjectId xrefId)

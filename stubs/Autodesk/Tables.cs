@@ -23,6 +23,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private SymbolTableRecord Find(string name) => Records.FirstOrDefault(r => string.Equals(r.Name, name, StringComparison.OrdinalIgnoreCase));
         public ObjectId Add(SymbolTableRecord record)
         {
+            if (record.Name.IndexOfAny("<>/\\\":;?|,=`".ToCharArray()) >= 0) throw new Runtime.Exception(ErrorStatus.InvalidInput, "eInvalidInput: bad symbol name " + record.Name);
             if (Has(record.Name)) throw new Runtime.Exception(ErrorStatus.DuplicateKey, "eDuplicateRecordName: " + record.Name);
             db.Add(record, handle);
             records.Add(record.handle);

@@ -388,17 +388,17 @@ namespace ValleZo
         /// <summary>
         /// Gets an integer from the registry, if not found returns a default value.
         /// </summary>
-        public static int RegKeyIntegerGet(String KeyName, String SubKeyName)
+        public static int RegKeyIntegerGet(String KeyName, String SubKeyName, Int32 iDefault)
         {
             // SetValue stores an Int32 as REG_DWORD, which comes back as a boxed int, so the cast
-            // works. A text value under the same name makes the cast throw. The default is 0.
+            // works. A text value under the same name makes the cast throw. The default is iDefault.
             if (Registry.GetValue(KeyName, SubKeyName, null) != null)
             {
                 return (int)Registry.GetValue(KeyName, SubKeyName, null);
             }
             else
             {
-                RegKeyStoreInt(KeyName, SubKeyName, 0);
+                RegKeyStoreInt(KeyName, SubKeyName, iDefault);
                 return (int)Registry.GetValue(KeyName, SubKeyName, null);
             }
         }

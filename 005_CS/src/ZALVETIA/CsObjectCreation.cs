@@ -58,6 +58,7 @@ namespace CS
                         OpenMode.ForWrite);
 
                 br.ScaleFactors = scale3d;
+                br.Rotation = rotation;
                 br.Layer = layer;
 
                 btr.AppendEntity(br);
@@ -78,7 +79,7 @@ namespace CS
             Editor ed = doc.Editor;
             Database db = doc.Database;
 
-            db.DetachXref(oidReference);
+            db.DetachXref(((BlockReference)oidReference.GetObject(OpenMode.ForRead)).BlockTableRecord);
         }
 
         [CommandMethod("CsXrefAttach1")]
@@ -329,7 +330,7 @@ namespace CS
             {
                 using (Database blockDb = GetDatabaseFromFile(sSourceFileName))
                 {
-                    HostApplicationServices.WorkingDatabase.Insert(sSourceFileName, blockDb, false);
+                    HostApplicationServices.WorkingDatabase.Insert(System.IO.Path.GetFileNameWithoutExtension(sSourceFileName), blockDb, false);
                 }
             }
             catch (Autodesk.AutoCAD.Runtime.Exception ex)

@@ -1,0 +1,162 @@
+// 005_CS drawing, Civil and LISP jobs, run through the host on a drawing in the stand-in's text format.
+using System.Collections.Generic;
+using System.IO;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Xunit;
+using AcApp = Autodesk.AutoCAD.ApplicationServices.Application;
+
+namespace Tests
+{
+    public class Cs005DrawingTests
+    {
+        const string Site = "LAYER 101 name=C-WATR-PIPE color=5\nLAYER 102 name=C-WATR-SERV color=4\nLAYER 103 name=C-WATR-STAN color=2\n" +
+            "BLOCK 105 name=Water.Meter\nCIRCLE 106 owner=Water.Meter center=0,0,0 radius=0.5\n" +
+            "LINE 107 layer=C-WATR-PIPE start=0,10,0 end=200,10,0\n" +
+            "ALIGNMENT 108 name=\"Main Street\" vertices=0,0,0;300,0,0\nALIGNMENT 109 name=\"Side Road\" vertices=0,500,0;0,900,0\n" +
+            "TINSURFACE 10A name=EG points=0,0,100;10,0,101;0,10,102\nLINE 10B start=0,0,0 end=5,5,0\n";
+        const string Grid = "LAYER 100 name=V-GRID color=8\nLINE 101 layer=V-GRID start=0,0,0 end=100,0,0\n";
+
+        static string Run(string script, List<string> shown = null)
+        {
+            HostRun.WorkFolder();
+            File.WriteAllText("site.dwg", Site);
+            File.WriteAllText("grid.dwg", Grid);
+            return Dialogs.Run("OPEN site.dwg\n" + script, null, shown, "005_CS");
+        }
+
+        [Fact]
+        public void WaterServiceDrawsLineMeterAndStationLabelFromTheMain()
+        {
+            foreach (var v in new[] { "WaterServiceLineOffset:6.0", "WaterLabelOffsetLateral:2.0", "WaterLabelOffsetLongitudinal:4.0" })
+                Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\ZALVETIA\Utilities", v.Split(':')[0], v.Split(':')[1]);
+            string t = Run("ase_WM\n50,40\n50,80\nLIST");
+            Assert.Contains("layer=C-WATR-SERV start=44,40,0 end=43.99999", t);
+            Assert.Contains("layer=C-WATR-SERV name=Water.Meter position=44,40,0 rotation=1.5707963267948966", t);
+            Assert.Contains("layer=C-WATR-STAN text=0+44 position=48,44,0", t);
+        }
+
+        [Fact]
+        public void AlignmentAndSurfaceNamesAreListed()
+        {
+            var shown = new List<string>();
+            Run("ListAlignmentNames\nListSurfaceNames", shown);
+            Assert.Equal(new[] { ": ALIGNMENT NAME = Main Street", ": ALIGNMENT NAME = Side Road", ": SURAFCE NAME = EG" }, shown);
+        }
+
+        [Fact]
+        public void CivilInfoCountsAlignmentsSitesAndSurfaces()
+        {
+            string t = Run("acCivil3dInfo\nCivil3dInfo");
+            Assert.Contains("This drawing contains 2 alignments, 0 sites and 1 surfaces.", t);
+            Assert.Equal(new[] { 2, 0, 1 }, new[] { CS.CivilDotNet.iAlignmentsCount, CS.CivilDotNet.iSitesCount, CS.CivilDotNet.iSurfacesCount });
+        }
+
+        [Fact]
+        public void SelectedObjectsTurnGreenAndTheXdataFilterCountsNone()
+        {
+            string t = Run("SelectObjectsOnscreen\n10B 107\nFilterXdata\nALL\nLIST");
+            Assert.Contains("LINE 10B owner=*Model_Space layer=0 color=3", t);
+            Assert.Contains("LINE 107 owner=*Model_Space layer=C-WATR-PIPE color=3", t);
+            Assert.Contains("** Alert ** Number of objects selected: 0", t);
+        }
+
+        [Fact]
+        public void SettingsAndEmptyCommandsRun()
+        {
+            string t = Run("OsnapSetEndpoint\naccScreenUpdate\nAbcdEfg\nProtoType\nProtoTypeDialog\n(userStatusAudit)\nSendACommandToAutoCAD");
+            Assert.Equal(1, AcApp.GetSystemVariable("OSMODE"));
+            Assert.DoesNotContain("; error", t.Substring(0, t.IndexOf("SendACommandToAutoCAD")));
+            Assert.Contains("Command: ._circle", t);
+            Assert.Contains("Command: ._zoom", t);
+        }
+
+        [Fact]
+        public void StatusHelloAndGetArg()
+        {
+            var shown = new List<string>();
+            string t = Run("(StatusUpdateNet (list 2))\n(c:helloworld)\nhelloworld\n(getArg 1 2.5 \"x\")\n(StatusUpdateNet)", shown);
+            Assert.Equal(2, CS.VisualLispInterface.giStatus);
+            Assert.Equal(2, t.Split(new[] { "Hello World!" }, System.StringSplitOptions.None).Length - 1);
+            Assert.Contains("\n(1 2.5 \"x\")\n", t);
+            Assert.Contains(": '3' arguments were passed to the .NET method.\n", shown);
+            Assert.Contains(": ASE ERROR: No Arguments were passed to 'StatusUpdateNet()'!", shown);
+        }
+
+        [Fact]
+        public void LayerAuditsAnswerColourAndLinetypeException()
+        {
+            string t = Run("(CsLayerAuditColorAudit (list 0 \"C-Plat-Line\" \"25A\"))\n(CsLayerAuditColorAudit (list 0 \"C-ROAD\" \"9\"))\n(CsIsLinetypeException (list \"C-WALL-RTWL\"))\n(CsIsLinetypeException (list \"C-ROAD\"))");
+            Assert.Contains("(list 0 \"C-Plat-Line\" \"25A\"))\n\"7\"", t);
+            Assert.Contains("(list 0 \"C-ROAD\" \"9\"))\n\"9\"", t);
+            Assert.Contains("(list \"C-WALL-RTWL\"))\n\"T\"", t);
+            Assert.Contains("(list \"C-ROAD\"))\n\"nil\"", t);
+        }
+
+        [Fact]
+        public void GeometryFunctionsAndTheirMissingArgumentMessages()
+        {
+            string t = Run("(csCoordinatesAreCoincident (1.0 1.0 0.0) (1.0 1.01 0.0) 0.1)\n(csRadiansToDegrees 3.14159265358979)\n(AngleNormalize 7.0)\n(csCoordinatesAreCoincident (1.0 1.0 0.0))\n(aseAddLightweightPolyline (list 0.0 0.0 10.0 0.0 10.0 10.0))\nLIST");
+            Assert.Contains("0.1)\nT\n", t);
+            Assert.Contains("\n180.0\n", t);
+            Assert.Contains("\n0.716815\n", t);
+            Assert.Contains("Found: '1' argument", t);
+            Assert.Contains("LWPOLYLINE", t);
+            Assert.Contains("vertices=10,10,0;10,0,0;0,0,0", t);
+        }
+
+        [Fact]
+        public void SingleLineTextGoesOnTheGivenLayerInTheGivenStyle()
+        {
+            string t = Run("(CsSingleLineTextGenerator (list 10.0 20.0 0.0 0.0 0.5 \"HELLO\" \"C-WATR-STAN\" \"Standard\"))\nLIST");
+            Assert.Contains("layer=C-WATR-STAN text=HELLO position=10,20,0 height=0.5 rotation=0 style=Standard", t);
+        }
+
+        [Fact]
+        public void InsertBlockPlacesAReferenceAndWarnsOfAMissingBlock()
+        {
+            var shown = new List<string>();
+            string t = Run("(CsInsertBlock (list \"Water.Meter\" 5.0 5.0 0.0 0.0 2.0 2.0 2.0 \"C-WATR-SERV\"))\n(CsInsertBlock (list \"Nope\" 5.0 5.0 0.0 0.0 2.0 2.0 2.0 \"0\"))\nLIST", shown);
+            Assert.Contains("layer=C-WATR-SERV name=Water.Meter position=5,5,0 rotation=0 scale=2,2,2", t);
+            Assert.Single(shown);
+        }
+
+        [Fact]
+        public void InsertDwgDefinesABlockNamedByTheFile()
+        {
+            string t = Run("(CsInsertDwg (list \"grid.dwg\"))\nLIST");
+            Assert.Contains("BLOCK", t);
+            Assert.Contains(" name=grid\n", t);
+            Assert.Contains("LAYER 10D name=V-GRID color=8", t);
+            Assert.Contains("owner=grid layer=V-GRID start=0,0,0 end=100,0,0", t);
+        }
+
+        [Fact]
+        public void XrefAttachesRotatedAndDetaches()
+        {
+            string t = Run("(CsXrefAttach0 (list \"grid.dwg\" 100.0 100.0 0.0 0.5 1.0 1.0 1.0 \"0\"))\nLIST\n(CsXrefDetach_0 (list \"grid\"))\nLIST");
+            int detach = t.IndexOf("(CsXrefDetach_0");
+            Assert.Contains("name=grid path=grid.dwg", t.Substring(0, detach));
+            Assert.Contains("name=grid position=100,100,0 rotation=0.5", t.Substring(0, detach));
+            Assert.DoesNotContain("grid", t.Substring(detach + 30));
+        }
+
+        [Fact]
+        public void AcDgBlockAddsABlockFromAFileAndInsertsIt()
+        {
+            Run("");
+            var doc = AcApp.DocumentManager.MdiActiveDocument;
+            using (Transaction tr = doc.Database.TransactionManager.StartTransaction())
+            {
+                var block = new AcDgLibrary.AcDgBlock(doc, tr) { DwgFileName = "grid.dwg", BlockName = "grid", InsertionPoint = new Point3d(10, 20, 0), Rotation = 0.25, ScaleFactors = new Scale3d(2) };
+                block.AddBlockToBlockTable();
+                block.CreateNewBlockReference();
+                tr.Commit();
+            }
+            doc.Database.SaveAs("out.dwg", DwgVersion.Current);
+            string saved = File.ReadAllText("out.dwg");
+            Assert.Contains("owner=grid layer=V-GRID", saved);
+            Assert.Contains("name=grid position=10,20,0 rotation=0.25 scale=2,2,2", saved);
+        }
+    }
+}
