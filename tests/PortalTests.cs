@@ -56,5 +56,18 @@ namespace Tests
             Assert.Contains("\n\"\"\n", t);
             Assert.Contains("\n0\n", t);
         }
+
+        [Fact]
+        public void WithThePortalDownTheFunctionsReturnTheErrorText()
+        {
+            var proxy = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9");
+            try
+            {
+                string t = HostRun.Run("(getStandardLayerName (list \"S1\" \"P1\" \"C1\"))", "005_CS");
+                Assert.Contains("\n\"Error: ConnectFailure (Connection refused)\"", t);
+            }
+            finally { System.Net.WebRequest.DefaultWebProxy = proxy; }
+        }
     }
 }
