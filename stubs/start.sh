@@ -9,7 +9,7 @@ port=${PORTAL_PORT:-8787}
 mkdir -p "$work"
 cd "$work"
 parts=()
-for p in 005_CS 004_acObjectCreation 006_DataFormatting 007_GeometricSolutions; do
+for p in 005_CS 001_GeneralSupport 003_ValleZo 004_acObjectCreation 006_DataFormatting 007_GeometricSolutions; do
   parts+=("$root/$p/bin/Debug/net48/$p.dll")
 done
 # Support files where the code reads them (a backslash is part of a file name here).
@@ -17,6 +17,9 @@ mkdir -p "C:/Program Files/CS" "J:/WP_CAD_2013"
 cp "$root"/005_CS/support/CVL.StandardLayers.*.csn "C:/Program Files/CS/"
 for f in "$root"/005_CS/support/CVL.StandardLayers.*.csn; do cp "$f" "C:/Program Files/CS\\$(basename "$f")"; done
 touch "J:/WP_CAD_2013/standards.accdb"   # the site's standards database: 005's CsDataBaseLoad only checks that it exists
+cp "$root/005_CS/support/AseLayers.txt" "C:\\Program Files\\AseCivil14\\Support\\AseLayers.txt"
+for f in "$root"/003_ValleZo/support/*.JPG; do cp "$f" "C:\\Program Files\\PrideRa14\\Support\\$(basename "$f")"; done
+mkdir -p "C:/Temp"   # the data folder the registry is seeded with
 mono "$root/stubs/VendorPortal/bin/Debug/net48/VendorPortal.exe" "$port" >/dev/null &
 portal=$!
 trap 'kill $portal 2>/dev/null' EXIT

@@ -8,24 +8,40 @@ namespace Tests
 {
     internal static class Dialogs
     {
+        /// <summary>The form's control of that name, at any depth.</summary>
+        internal static Control Find(Control parent, string name) => parent.Controls.Find(name, true).FirstOrDefault() ?? throw new ArgumentException("no control " + name);
+
+        /// <summary>Clicks the button once the timer's turn is over, so that a dialog it opens can be answered too.</summary>
+        internal static void Click(Form f, string button) => f.BeginInvoke((Action)(() => ((Button)Find(f, button)).PerformClick()));
+
         /// <summary>A message box's text (Mono draws it rather than holding it in a control).</summary>
         internal static string MessageText(Form f) =>
             f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string;
 
         /// <summary>Runs the script while a timer on the host's thread hands each newly opened form to answer
-        /// (once); forms the handler leaves open, and message boxes, are then closed. Returns the transcript
+        /// (once); message boxes are then closed, and so is a form the handler leaves open for 5 s. Returns the transcript
         /// and the titles (and, for message boxes, the texts) of the forms that showed.</summary>
-        internal static string Run(string script, Action<Form> answer, List<string> shown, params string[] parts)
+        internal static string Run(string script, Action<Form> answer, List<string> shown, params string[] parts) =>
+            Run(new System.IO.StringReader(script), answer, shown, parts);
+
+        internal static string Run(System.IO.TextReader script, Action<Form> answer, List<string> shown, params string[] parts)
         {
-            var seen = new HashSet<Form>();
+            var seen = new Dictionary<Form, DateTime>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!f.Visible || !seen.Add(f)) continue;
-                    shown?.Add(f.Text + ": " + (MessageText(f) ?? string.Join(" | ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => t.Length > 0))));
-                    answer?.Invoke(f);
+                    if (!f.Visible) continue;
+                    string message = MessageText(f);
+                    if (!seen.ContainsKey(f))
+                    {
+                        seen[f] = DateTime.Now;
+                        shown?.Add(f.Text + ": " + (message ?? string.Join(" | ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => t.Length > 0))));
+                        answer?.Invoke(f);
+                        if (answer != null && message == null) continue;
+                    }
+                    else if (DateTime.Now - seen[f] < TimeSpan.FromSeconds(5)) continue;
                     if (!f.IsDisposed && f.Visible) f.Close();
                 }
             };

@@ -12,27 +12,55 @@ namespace Tests
     {
         /// <summary>A fresh working folder standing for the Windows machine, made the current directory,
         /// with the support files the start script places (the standard-layer table and the site database).</summary>
+        static readonly string Source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
+
         internal static string WorkFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "acadhost-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "C:/Program Files/CS"));
             Directory.CreateDirectory(Path.Combine(dir, "J:/WP_CAD_2013"));
-            string csn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../005_CS/support/CVL.StandardLayers.Basic.csn");
+            string csn = Path.Combine(Source, "005_CS/support/CVL.StandardLayers.Basic.csn");
             File.Copy(csn, Path.Combine(dir, "C:/Program Files/CS/CVL.StandardLayers.Basic.csn"));
             File.Copy(csn, Path.Combine(dir, "C:/Program Files/CS\\CVL.StandardLayers.Basic.csn"));
             File.WriteAllText(Path.Combine(dir, "J:/WP_CAD_2013/standards.accdb"), "");
+            File.Copy(Path.Combine(Source, "005_CS/support/AseLayers.txt"), Path.Combine(dir, "C:\\Program Files\\AseCivil14\\Support\\AseLayers.txt"));
+            foreach (string jpg in Directory.GetFiles(Path.Combine(Source, "003_ValleZo/support"), "*.JPG"))
+                File.Copy(jpg, Path.Combine(dir, "C:\\Program Files\\PrideRa14\\Support\\" + Path.GetFileName(jpg)));
+            Directory.CreateDirectory(Path.Combine(dir, "C:/Temp"));
             Directory.SetCurrentDirectory(dir);
             return dir;
         }
 
         /// <summary>Loads the parts (file names without .dll) and runs the script's lines; returns the transcript.</summary>
-        internal static string Run(string script, params string[] parts)
+        internal static string Run(string script, params string[] parts) => Run(new StringReader(script), parts);
+
+        internal static string Run(TextReader script, params string[] parts)
         {
             var output = new StringWriter();
-            var host = new Host(new StringReader(script), output, true);
+            var host = new Host(script, output, true);
             foreach (string part in parts) host.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, part + ".dll"));
             host.Run();
             return output.ToString();
+        }
+    }
+}
+
+namespace Tests
+{
+    /// <summary>Script lines for a run with a modeless dialog: a line "WAIT" holds the input back until
+    /// Release() (the dialog's answer is done), so the command line goes on only after it.</summary>
+    internal class GatedScript : TextReader
+    {
+        private readonly StringReader lines;
+        private readonly System.Threading.SemaphoreSlim gate = new System.Threading.SemaphoreSlim(0);
+        internal GatedScript(string script) { lines = new StringReader(script); }
+        internal void Release() => gate.Release();
+        public override string ReadLine()
+        {
+            string line = lines.ReadLine();
+            if (line != "WAIT") return line;
+            gate.Wait(20000);
+            return ReadLine();
         }
     }
 }

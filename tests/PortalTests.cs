@@ -48,6 +48,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ValleZoPortalFunctionsRecordAndAreRefused()
+        {
+            string t = HostRun.Run("(postSessionSpecs (list \"PC1\" \"bob\" \"S-1\" \"24.0\" \"B1\" \"P1\"))\n(getSingularAuthorization (list \"PC1\" \"S-1\" \"bob\"))\n" +
+                "(getSingularAuthorization2 (list \"PC1\" \"S-1\" \"bob\"))\n(netGetLicensingStatus (list \"S-1\" \"bob\"))", "003_ValleZo");
+            Assert.Contains("\n\"RECORDED\"", t);
+            Assert.Equal(3, t.Split(new[] { Refused }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
         public void NoArgumentsShowTheFunctionsOwnError()
         {
             var shown = new System.Collections.Generic.List<string>();

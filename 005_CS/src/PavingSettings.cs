@@ -34,6 +34,7 @@ namespace CS
 
 			// Layer Names
 			loadDrawingLayers();
+			cmbLayerNameLeftEdgeOfPavement.Text = CsRegistry.GetOffsetLayerNameLeftEdgeOfPavement();
 			cmbLayerNameRightEdgeOfPavement.Text = CsRegistry.GetOffsetLayerNameRightEdgeOfPavement();
 			cmbLayerNameLeftFaceOfCurb.Text = CsRegistry.GetOffsetLayerNameLeftFaceOfCurb();
 			cmbLayerNameRightFaceOfCurb.Text = CsRegistry.GetOffsetLayerNameRightFaceOfCurb();

@@ -121,9 +121,10 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public string Name { get; set; } = "";
         internal ObjectId styleId;
-        /// <summary>Puts a new surface into model space of the working drawing.</summary>
+        /// <summary>Puts a new surface into model space of the working drawing; a surface needs a name.</summary>
         internal static ObjectId Append(Surface surface)
         {
+            if (string.IsNullOrEmpty(surface.Name)) throw new AutoCAD.Runtime.Exception(ErrorStatus.InvalidInput, "eInvalidInput: a surface needs a name");
             Database db = HostApplicationServices.WorkingDatabase;
             return ((BlockTableRecord)db.CurrentSpaceId.GetObject(OpenMode.ForWrite)).AppendEntity(surface);
         }
