@@ -97,8 +97,6 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public string Name { get; internal set; }
         public Database Database { get; }
         public Editor Editor { get; }
-        public bool IsReadOnly => false;
-        public Hashtable UserData { get; } = new Hashtable();
         public DocumentLock LockDocument() => new DocumentLock();
         public void SendStringToExecute(string command, bool activate, bool wrapUpInactiveDoc, bool echoCommand) => HostSession.Pending.Enqueue(command);
         public event CommandEventHandler CommandEnded;

@@ -75,8 +75,6 @@ namespace Autodesk.Civil.DatabaseServices
     {
         internal List<Point3d> vertices = new List<Point3d>();
         public string Name { get; set; } = "";
-        public double StartingStation => 0;
-        public double EndingStation { get { double l = 0; for (int i = 1; i < vertices.Count; i++) l += vertices[i - 1].DistanceTo(vertices[i]); return l; } }
 
         /// <summary>Station along the alignment of the foot of the perpendicular from (x, y) and the offset from it
         /// (positive to the right); throws eNotApplicable when no segment has the point alongside it.</summary>

@@ -9,7 +9,6 @@ namespace Autodesk.AutoCAD.Colors
         public ColorMethod ColorMethod { get; }
         public short ColorIndex { get; }
         public bool IsByLayer => ColorIndex == 256;
-        public bool IsByAci => ColorMethod == ColorMethod.ByAci;
         public static Color FromColorIndex(ColorMethod method, short index) => new Color(method, method == ColorMethod.ByLayer ? (short)256 : method == ColorMethod.ByBlock ? (short)0 : index);
         public string ColorNameForDisplay => IsByLayer ? "BYLAYER" : ColorIndex.ToString();
         public override string ToString() => ColorNameForDisplay;

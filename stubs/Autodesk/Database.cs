@@ -51,20 +51,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId BlockTableId => Id(blockTable);
         public ObjectId LayerTableId => Id(layerTable);
         public ObjectId LinetypeTableId => Id(linetypeTable);
-        public ObjectId TextStyleTableId => Id(textStyleTable);
-        public ObjectId RegAppTableId => Id(regAppTable);
         public ObjectId NamedObjectsDictionaryId => Id(namedObjects);
         public ObjectId CurrentSpaceId => ((BlockTable)objects[blockTable])[BlockTableRecord.ModelSpace];
-        public ObjectId Clayer
-        {
-            get => ((LayerTable)objects[layerTable])[CurrentLayerName];
-            set => CurrentLayerName = ((LayerTableRecord)value.GetObject(OpenMode.ForRead)).Name;
-        }
         internal string CurrentLayerName = "0";
-        public ObjectId Textstyle => ((TextStyleTable)objects[textStyleTable])[CurrentTextStyleName];
         internal string CurrentTextStyleName = "Standard";
         public double Dimscale { get; set; } = 1.0;
-        public double Cannoscale => 1.0;
         public string Filename { get; private set; } = "";
         public SecurityParameters SecurityParameters => null;
 

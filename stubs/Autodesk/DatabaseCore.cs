@@ -20,7 +20,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override string ToString() => Value.ToString("X");
     }
 
-    public struct ObjectId : IComparable<ObjectId>
+    public struct ObjectId
     {
         internal ObjectId(Database db, long handle) { Database = db; handleValue = handle; }
         private readonly long handleValue;
@@ -29,24 +29,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Handle Handle => new Handle(handleValue);
         public bool IsNull => Database == null || handleValue == 0;
         public bool IsValid => !IsNull && Database.objects.ContainsKey(handleValue);
-        public bool IsErased => !IsNull && !IsValid;
-        public RXClass ObjectClass => IsValid ? RXClass.GetClass(Database.objects[handleValue].GetType()) : null;
         public DBObject GetObject(OpenMode mode) => IsValid ? Database.objects[handleValue] : throw new Runtime.Exception(ErrorStatus.NullObjectId);
         public static bool operator ==(ObjectId a, ObjectId b) => a.handleValue == b.handleValue && (a.handleValue == 0 || a.Database == b.Database);
         public static bool operator !=(ObjectId a, ObjectId b) => !(a == b);
         public override bool Equals(object o) => o is ObjectId id && id == this;
         public override int GetHashCode() => handleValue.GetHashCode();
-        public int CompareTo(ObjectId other) => handleValue.CompareTo(other.handleValue);
         public override string ToString() => "(" + handleValue.ToString("X") + ")";
     }
 
-    public class RXClass
-    {
-        private RXClass(Type t) { Name = "AcDb" + t.Name; DxfName = DBObject.KindOf(t); }
-        public string Name { get; }
-        public string DxfName { get; }
-        public static RXClass GetClass(Type t) => new RXClass(t);
-    }
 
     public class ObjectIdCollection : IEnumerable
     {
@@ -87,11 +77,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private readonly Database db;
         internal TransactionManager(Database db) { this.db = db; }
         public Transaction StartTransaction() => new Transaction(db);
-        public Transaction StartOpenCloseTransaction() => new Transaction(db);
         public Transaction TopTransaction { get; internal set; }
         public DBObject GetObject(ObjectId id, OpenMode mode) => id.GetObject(mode);
         public void AddNewlyCreatedDBObject(DBObject obj, bool add) { }
-        public void QueueForGraphicsFlush() { }
     }
 
     /// <summary>Objects added while it is open are erased again unless it is committed.</summary>
@@ -111,7 +99,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer) => GetObject(id, mode, openErased);
         public void AddNewlyCreatedDBObject(DBObject obj, bool add) { if (!add) obj.Erase(); }
         public void Commit() { committed = true; }
-        public void Abort() { Dispose(); }
         public void Dispose()
         {
             if (db.TransactionManager.TopTransaction == this) db.TransactionManager.TopTransaction = null;
@@ -133,12 +120,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Handle Handle => new Handle(handle);
         public ObjectId OwnerId => db == null || ownerHandle == 0 ? ObjectId.Null : new ObjectId(db, ownerHandle);
         public Database Database => db;
-        public bool IsErased => db != null && !db.objects.ContainsKey(handle);
-        public bool IsWriteEnabled => true;
         public AnnotativeStates Annotative { get; set; } = AnnotativeStates.NotApplicable;
         public ObjectId ExtensionDictionary { get; internal set; }
         public void UpgradeOpen() { }
-        public void DowngradeOpen() { }
         public void CreateExtensionDictionary()
         {
             if (!ExtensionDictionary.IsNull) return;

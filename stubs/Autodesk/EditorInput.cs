@@ -25,15 +25,6 @@ namespace Autodesk.AutoCAD.EditorInput
     {
         public PromptPointOptions(string message) : base(message) { }
         public Point3d BasePoint { get; set; }
-        public bool UseBasePoint { get; set; }
-        public bool UseDashedLine { get; set; }
-    }
-    public class PromptStringOptions : PromptOptions
-    {
-        public PromptStringOptions(string message) : base(message) { }
-        public bool AllowSpaces { get; set; }
-        public string DefaultValue { get; set; }
-        public bool UseDefaultValue { get; set; }
     }
     public class PromptEntityOptions : PromptOptions
     {
@@ -47,9 +38,6 @@ namespace Autodesk.AutoCAD.EditorInput
     public class PromptSelectionOptions
     {
         public string MessageForAdding { get; set; } = "Select objects: ";
-        public string MessageForRemoval { get; set; }
-        public bool SingleOnly { get; set; }
-        public bool AllowDuplicates { get; set; }
     }
 
     public class PromptResult
@@ -154,7 +142,6 @@ namespace Autodesk.AutoCAD.EditorInput
 
         public void WriteMessage(string message) => HostSession.Out.Write(message);
         public void WriteMessage(string message, params object[] parameter) => HostSession.Out.Write(string.Format(message, parameter));
-        public void Regen() { }
         public void UpdateScreen() { }
 
         /// <summary>Prints the prompt and reads the answer: null for Cancel (end of input or *Cancel*).</summary>
@@ -186,15 +173,6 @@ namespace Autodesk.AutoCAD.EditorInput
             for (int i = 0; i < parts.Length; i++)
                 if (!double.TryParse(parts[i], NumberStyles.Float, CultureInfo.InvariantCulture, out r[i])) return null;
             return r;
-        }
-
-        public PromptResult GetString(string message) => GetString(new PromptStringOptions(message));
-        public PromptResult GetString(PromptStringOptions options)
-        {
-            string answer = Ask(options.Message);
-            if (answer == null) return new PromptResult(PromptStatus.Cancel, "");
-            if (answer.Length == 0 && options.UseDefaultValue) answer = options.DefaultValue;
-            return new PromptResult(PromptStatus.OK, answer);
         }
 
         public PromptEntityResult GetEntity(string message) => GetEntity(new PromptEntityOptions(message));

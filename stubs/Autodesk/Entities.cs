@@ -16,18 +16,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public abstract class Entity : DBObject
     {
         public string Layer { get; set; } = "0";
-        public ObjectId LayerId
-        {
-            get => db?.Table<LayerTableRecord>(Layer)?.ObjectId ?? ObjectId.Null;
-            set => Layer = ((LayerTableRecord)value.GetObject(OpenMode.ForRead)).Name;
-        }
         public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByLayer, 256);
         public int ColorIndex { get => Color.ColorIndex; set => Color = Color.FromColorIndex(ColorMethod.ByAci, (short)value); }
         public string Linetype { get; set; } = "ByLayer";
         public LineWeight LineWeight { get; set; } = LineWeight.ByLayer;
         public bool Visible { get; set; } = true;
         public bool ForceAnnoAllVisible { get; set; }
-        public ObjectId BlockId => OwnerId;
         public string BlockName => db != null && db.objects.TryGetValue(ownerHandle, out DBObject o) ? (o as BlockTableRecord)?.Name ?? "" : "";
 
         public void SetDatabaseDefaults() => SetDatabaseDefaults(HostApplicationServices.WorkingDatabase);
@@ -156,7 +150,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Line(Point3d pointer1, Point3d pointer2) { StartPoint = pointer1; EndPoint = pointer2; }
         public double Length => StartPoint.DistanceTo(EndPoint);
         public double Angle => new Vector2d(EndPoint.X - StartPoint.X, EndPoint.Y - StartPoint.Y).Angle;
-        public Vector3d Delta => StartPoint.GetVectorTo(EndPoint);
         internal override IEnumerable<Shape> Shapes { get { yield return Shape.Segment(StartPoint, EndPoint); } }
         internal override void Write(Props p) { base.Write(p); p.Set("start", StartPoint); p.Set("end", EndPoint); }
         internal override void Read(Props p) { base.Read(p); StartPoint = p.Pt("start"); EndPoint = p.Pt("end"); }
@@ -179,7 +172,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d Center { get; set; }
         public double Radius { get; set; }
         public double Diameter { get => 2 * Radius; set => Radius = value / 2; }
-        public Vector3d Normal => Vector3d.ZAxis;
         internal override IEnumerable<Shape> Shapes { get { yield return Shape.Circle(Center, Radius); } }
         internal override void Write(Props p) { base.Write(p); p.Set("center", Center); p.Set("radius", Radius); }
         internal override void Read(Props p) { base.Read(p); Center = p.Pt("center"); Radius = p.Num("radius"); }
@@ -194,8 +186,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Radius { get; set; }
         public double StartAngle { get; set; }
         public double EndAngle { get; set; }
-        public double TotalAngle { get { double a = (EndAngle - StartAngle) % (2 * Math.PI); return a <= 0 ? a + 2 * Math.PI : a; } }
-        public double Length => Radius * TotalAngle;
         public override Point3d StartPoint { get => At(StartAngle); set { } }
         public override Point3d EndPoint { get => At(EndAngle); set { } }
         private Point3d At(double a) => new Point3d(Center.X + Radius * Math.Cos(a), Center.Y + Radius * Math.Sin(a), Center.Z);
@@ -209,12 +199,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         private List<double[]> vertices = new List<double[]>();
         public void AddVertexAt(int index, Point2d pt, double bulge, double startWidth, double endWidth) => vertices.Insert(index, new[] { pt.X, pt.Y, bulge });
-        public void RemoveVertexAt(int index) => vertices.RemoveAt(index);
         public int NumberOfVertices => vertices.Count;
         public double Elevation { get; set; }
         public Point2d GetPoint2dAt(int index) => new Point2d(vertices[index][0], vertices[index][1]);
         public Point3d GetPoint3dAt(int index) => new Point3d(vertices[index][0], vertices[index][1], Elevation);
-        public double GetBulgeAt(int index) => vertices[index][2];
         public override Point3d StartPoint { get => GetPoint3dAt(0); set { } }
         public override Point3d EndPoint { get => GetPoint3dAt(vertices.Count - 1); set { } }
         public double Length { get { double l = 0; for (int i = 1; i < vertices.Count; i++) l += GetPoint2dAt(i - 1).GetDistanceTo(GetPoint2dAt(i)); return l; } }
@@ -296,18 +284,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d AlignmentPoint { get; set; }
         public double Height { get; set; } = 0.2;
         public double Rotation { get; set; }
-        public double WidthFactor { get; set; } = 1.0;
-        public double Oblique { get; set; }
         public string TextString { get; set; } = "";
         public AttachmentPoint Justify { get; set; } = AttachmentPoint.BaseLeft;
-        public ObjectId TextStyleId
-        {
-            get => db?.Table<TextStyleTableRecord>(TextStyleName)?.ObjectId ?? ObjectId.Null;
-            set => TextStyleName = ((TextStyleTableRecord)value.GetObject(OpenMode.ForRead)).Name;
-        }
         internal string TextStyleName = "Standard";
         public new void SetDatabaseDefaults() { base.SetDatabaseDefaults(); TextStyleName = HostApplicationServices.WorkingDatabase?.CurrentTextStyleName ?? "Standard"; }
-        public void AdjustAlignment(Database db) { }
         internal override void Write(Props p)
         {
             base.Write(p);

@@ -7,12 +7,6 @@ using System.Globalization;
 
 namespace Autodesk.AutoCAD.Geometry
 {
-    public class Tolerance
-    {
-        public static Tolerance Global { get; } = new Tolerance();
-        public double EqualPoint { get; } = 1e-10;
-        public double EqualVector { get; } = 1e-12;
-    }
 
     public struct Point2d
     {
@@ -47,8 +41,6 @@ namespace Autodesk.AutoCAD.Geometry
         public double DistanceTo(Point3d p) => GetVectorTo(p).Length;
         public Point3d TransformBy(Matrix3d m) => m.Apply(this);
         public Point3d Add(Vector3d v) => this + v;
-        public Point2d Convert2d(Plane plane) => new Point2d(X, Y);
-        public bool IsEqualTo(Point3d p) => DistanceTo(p) <= Tolerance.Global.EqualPoint;
         public static Point3d operator +(Point3d p, Vector3d v) => new Point3d(p.X + v.X, p.Y + v.Y, p.Z + v.Z);
         public static Point3d operator -(Point3d p, Vector3d v) => new Point3d(p.X - v.X, p.Y - v.Y, p.Z - v.Z);
         public static Vector3d operator -(Point3d a, Point3d b) => b.GetVectorTo(a);
@@ -66,7 +58,6 @@ namespace Autodesk.AutoCAD.Geometry
         public double Y { get; }
         public double Z { get; }
         public static Vector3d XAxis => new Vector3d(1, 0, 0);
-        public static Vector3d YAxis => new Vector3d(0, 1, 0);
         public static Vector3d ZAxis => new Vector3d(0, 0, 1);
         public double Length => Math.Sqrt(X * X + Y * Y + Z * Z);
         public double DotProduct(Vector3d v) => X * v.X + Y * v.Y + Z * v.Z;
@@ -96,7 +87,6 @@ namespace Autodesk.AutoCAD.Geometry
         private readonly Vector3d offset;
         private Matrix3d(Vector3d offset) { this.offset = offset; }
         public static Matrix3d Identity => new Matrix3d(new Vector3d(0, 0, 0));
-        public static Matrix3d Displacement(Vector3d v) => new Matrix3d(v);
         internal Point3d Apply(Point3d p) => p + offset;
     }
 

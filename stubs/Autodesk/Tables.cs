@@ -65,8 +65,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return entity.ObjectId;
         }
         public IEnumerator GetEnumerator() => entities.Select(h => new ObjectId(db, h)).ToList().GetEnumerator();
-        public ObjectIdCollection GetBlockReferenceIds(bool directOnly, bool forceValidity) =>
-            new ObjectIdCollection(db.All<BlockReference>().Where(r => r.BlockTableRecord == ObjectId).Select(r => r.ObjectId).ToArray());
         internal override void Write(Props p) { base.Write(p); if (IsFromExternalReference) p.Set("path", PathName); }
         internal override void Read(Props p) { base.Read(p); PathName = p.Get("path", ""); }
     }
@@ -89,7 +87,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool IsOff { get; set; }
         public bool IsFrozen { get; set; }
         public bool IsLocked { get; set; }
-        public bool IsPlottable { get; set; } = true;
         internal string LinetypeName => LinetypeObjectId.IsValid ? ((LinetypeTableRecord)LinetypeObjectId.GetObject(OpenMode.ForRead)).Name : "Continuous";
         internal override void Write(Props p)
         {
@@ -118,7 +115,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public class LinetypeTableRecord : SymbolTableRecord
     {
         public string AsciiDescription { get; set; } = "";
-        public string Comments { get => AsciiDescription; set => AsciiDescription = value; }
         internal override void Write(Props p) { base.Write(p); p.Set("description", AsciiDescription); }
         internal override void Read(Props p) { base.Read(p); AsciiDescription = p.Get("description", ""); }
     }
