@@ -1,6 +1,7 @@
 // 005_CS drawing, Civil and LISP jobs, run through the host on a drawing in the stand-in's text format.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Xunit;
@@ -28,12 +29,27 @@ namespace Tests
         [Fact]
         public void WaterServiceDrawsLineMeterAndStationLabelFromTheMain()
         {
-            foreach (var v in new[] { "WaterServiceLineOffset:6.0", "WaterLabelOffsetLateral:2.0", "WaterLabelOffsetLongitudinal:4.0" })
-                Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\ZALVETIA\Utilities", v.Split(':')[0], v.Split(':')[1]);
+            UtilityOffsets();
             string t = Run("ase_WM\n50,40\n50,80\nLIST");
             Assert.Contains("layer=C-WATR-SERV start=44,40,0 end=43.99999", t);
             Assert.Contains("layer=C-WATR-SERV name=Water.Meter position=44,40,0 rotation=1.5707963267948966", t);
             Assert.Contains("layer=C-WATR-STAN text=0+44 position=48,44,0", t);
+        }
+
+        static void UtilityOffsets()
+        {
+            foreach (var v in new[] { "WaterServiceLineOffset:6.0", "WaterLabelOffsetLateral:2.0", "WaterLabelOffsetLongitudinal:4.0", "WaterServiceLineLength:14.5" })
+                Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\ZALVETIA\Utilities", v.Split(':')[0], v.Split(':')[1]);
+        }
+
+        [Fact]
+        public void WaterServiceTapsAnArcMain()
+        {
+            UtilityOffsets();
+            HostRun.WorkFolder();
+            File.WriteAllText("arc.dwg", Site.Replace("LINE 107 layer=C-WATR-PIPE start=0,10,0 end=200,10,0", "ARC 107 layer=C-WATR-PIPE center=44,0,0 radius=10 startangle=0 endangle=3.14159265358979"));
+            string t = Dialogs.Run("OPEN arc.dwg\nase_WM\n50,40\n50,80\nLIST", null, null, "005_CS");
+            Assert.Matches(@"layer=C-WATR-SERV start=44,40,0 end=4[34][.0-9]*,10,0", t);
         }
 
         [Fact]
@@ -75,12 +91,14 @@ namespace Tests
         public void StatusHelloAndGetArg()
         {
             var shown = new List<string>();
-            string t = Run("(StatusUpdateNet (list 2))\n(c:helloworld)\nhelloworld\n(getArg 1 2.5 \"x\")\n(StatusUpdateNet)", shown);
+            string t = Run("(StatusUpdateNet (list 2))\n(c:helloworld)\nhelloworld\n(getArg 1 2.5 \"x\")\n(StatusUpdateNet)\n(getArg)\n(CsSingleLineTextGenerator)\n(CsInsertDwg)", shown);
             Assert.Equal(2, CS.VisualLispInterface.giStatus);
             Assert.Equal(2, t.Split(new[] { "Hello World!" }, System.StringSplitOptions.None).Length - 1);
             Assert.Contains("\n(1 2.5 \"x\")\n", t);
             Assert.Contains(": '3' arguments were passed to the .NET method.\n", shown);
             Assert.Contains(": ASE ERROR: No Arguments were passed to 'StatusUpdateNet()'!", shown);
+            Assert.Contains(": No Arguments passed to the .NET function!", shown);
+            Assert.Equal(2, shown.Count(s => s == ": ASE ERROR: No Arguments were passed to .NET!"));
         }
 
         [Fact]
