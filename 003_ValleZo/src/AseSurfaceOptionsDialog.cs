@@ -71,7 +71,7 @@ namespace ValleZo
             string[] sLines = new string[] {
                 KEY_TOP_PREFIX + tbxTopPrefix.Text, KEY_TOP_ROOT + tbxTopRoot.Text, KEY_TOP_SUFFIX + tbxTopSuffix.Text,
                 KEY_DATUM_PREFIX + tbxDatumPrefix.Text, KEY_DATUM_ROOT + tbxDatumRoot.Text, KEY_DATUM_SUFFIX + tbxDatumSuffix.Text };
-            AseFoldersFiles.AseFileWriterSingleLine(AseDesign.sDataPath, surfaceNamePreferencesFileName, ".txt", String.Join(Environment.NewLine, sLines));
+            CS.CsFoldersAndFiles.CsFileWriterSingleLine(AseDesign.sDataPath, surfaceNamePreferencesFileName, ".txt", String.Join(Environment.NewLine, sLines));
             AseSurfaces.surfaceNamingElementsLoad();
             AseCommandInterface.getRoadModelSurfaceType();
             this.Close();

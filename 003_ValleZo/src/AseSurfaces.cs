@@ -124,7 +124,7 @@ namespace ValleZo
             {
                 // The file's lines replace the stored list, so defaults are not mixed in when the
                 // file exists.
-                AseSurfaceOptionsDialog.alNamingPreferencesStored = AseFoldersFiles.AseFileReadLines(AseDesign.sDataPath, AseSurfaceOptionsDialog.surfaceNamePreferencesFileName, "txt");
+                AseSurfaceOptionsDialog.alNamingPreferencesStored = CS.CsFoldersAndFiles.CsFileReadLines(AseDesign.sDataPath, AseSurfaceOptionsDialog.surfaceNamePreferencesFileName, "txt");
             }
             else
             {
@@ -896,7 +896,7 @@ namespace ValleZo
             {
                 if (System.IO.File.Exists(sAseDataPath + "\\AseVolumesBaseSurface.txt"))
                 {
-                    ReadLine = AseFoldersFiles.aseReadFileFirstLine(sAseDataPath + "\\AseVolumesBaseSurface.txt");
+                    ReadLine = CS.CsFoldersAndFiles.CsFileReadToEOF(sAseDataPath, "AseVolumesBaseSurface", "txt").Trim();
                     ArrayList al = AseSurfaces.SurfacesGetDefined2();
                     // Contains compares the strings by value and case, so a stored name that
                     // differs from a surface name only in case is rejected.
@@ -910,14 +910,14 @@ namespace ValleZo
                         AseCommandInterface.aseSelectSurfaceEG();
                         // Whatever sSurfaceEG holds once the dialog returns is saved, so the next
                         // load finds it.
-                        AseFoldersFiles.AseFileWriterSingleLine(sAseDataPath, "AseVolumesBaseSurface", ".txt", AseSurfaces.sSurfaceEG);
+                        CS.CsFoldersAndFiles.CsFileWriterSingleLine(sAseDataPath, "AseVolumesBaseSurface", ".txt", AseSurfaces.sSurfaceEG);
                     }
                 }
                 else
                 {
                     MessageBox.Show("The earthworks volumes 'BASE' surface has not yet been designated. Please select an 'EG' surface from the following dialog...");
                     AseCommandInterface.aseSelectSurfaceEG();
-                    AseFoldersFiles.AseFileWriterSingleLine(sAseDataPath, "AseVolumesBaseSurface", ".txt", AseSurfaces.sSurfaceEG);
+                    CS.CsFoldersAndFiles.CsFileWriterSingleLine(sAseDataPath, "AseVolumesBaseSurface", ".txt", AseSurfaces.sSurfaceEG);
                 }
             }
             else
@@ -935,7 +935,7 @@ namespace ValleZo
             if (System.IO.Directory.Exists(sAseDataPath))
             {
                     AseCommandInterface.aseSelectSurfaceEG();
-                    AseFoldersFiles.AseFileWriterSingleLine(sAseDataPath, "AseVolumesBaseSurface", ".txt", AseSurfaces.sSurfaceEG);
+                    CS.CsFoldersAndFiles.CsFileWriterSingleLine(sAseDataPath, "AseVolumesBaseSurface", ".txt", AseSurfaces.sSurfaceEG);
             }
             else
             {

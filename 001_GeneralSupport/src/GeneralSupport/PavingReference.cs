@@ -53,7 +53,7 @@ namespace GeneralSupport
 
             // The drop-down is never cleared, so calling this loader a second time would list
             // every name twice.
-            alAlignmentNames = ValleZo.AseFoldersFiles.AseFileReadLines(strDataPath, "AlignmentNamesInMarkers", "txt");
+            alAlignmentNames = CS.CsFoldersAndFiles.CsFileReadLines(strDataPath, "AlignmentNamesInMarkers", "txt");
             foreach (string strField in alAlignmentNames)
             {
                 cboCurrentReference.Items.Add(strField);
@@ -64,7 +64,7 @@ namespace GeneralSupport
         {
             alAlignmentNames.Clear();
 
-            alAlignmentNames = ValleZo.AseFoldersFiles.AseFileReadLines(strDataPath, "AlignmentNamesInCivil3D", "txt");
+            alAlignmentNames = CS.CsFoldersAndFiles.CsFileReadLines(strDataPath, "AlignmentNamesInCivil3D", "txt");
             foreach (string strField in alAlignmentNames)
             {
                 cboNewReference.Items.Add(strField);
