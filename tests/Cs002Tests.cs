@@ -55,7 +55,7 @@ namespace Tests
             Assert.Equal(2, t.Split(new[] { "Command: ( CsUtilizationLog )" }, System.StringSplitOptions.None).Length - 1);
         }
 
-        [Fact(Skip = "dlgFileNames' Load throws while its template folders are missing (a 005 dialog file)")]
+        [Fact]
         public void FileNamesSendsTheClipboardTextInItsUsageLog()
         {
             HostRun.WorkFolder();

@@ -590,7 +590,7 @@ namespace CS
         {
             SaveSealSpecsToRegistry();
             WriteAuthorizationToRegistry(true);
-            ActiveForm.Close();
+            this.Close();
         }
 
         private void WriteAuthorizationToRegistry(bool valid)
