@@ -57,7 +57,6 @@ namespace AcadHost
                     if (lines.IsCompleted) { line = null; break; }
                     System.Windows.Forms.Application.DoEvents();
                 }
-                if (line == null && !lines.IsCompleted) lines.TryTake(out line);
             }
             if (echo && line != null) output.WriteLine(line);
             else if (line == null) output.WriteLine();

@@ -106,12 +106,11 @@ namespace AcadHost
                     var items = new List<object>();
                     while (pos < values.Length) items.Add(FromTyped(values, ref pos));
                     return items.Count == 0 ? null : items.Count == 1 ? items[0] : items;
-                case TypedValue tv: return FromTyped(new[] { tv }, ref Zero);
+                case TypedValue tv: int first = 0; return FromTyped(new[] { tv }, ref first);
                 case short s: return (int)s;
                 default: return result;
             }
         }
-        private static int Zero;
 
         private static object FromTyped(TypedValue[] values, ref int pos)
         {

@@ -122,7 +122,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 if (objects.TryGetValue(handle, out existing) && DBObject.KindOf(existing.GetType()) == kind) { existing.Read(p); continue; }
                 DBObject obj = Create(kind);
                 if (objects.ContainsKey(handle)) handle = handSeed;   // a hand-written handle that is taken
-                if (obj is SymbolTableRecord rec && Table(rec.GetType(), p.Get("name")) is SymbolTableRecord same && same != null)
+                if (obj is SymbolTableRecord rec && Table(rec.GetType(), p.Get("name")) is SymbolTableRecord same)
                     Remove(same);   // a default record written again in the file
                 obj.db = this;
                 obj.handle = handle;
