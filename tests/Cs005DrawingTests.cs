@@ -15,7 +15,7 @@ namespace Tests
             "BLOCK 105 name=Water.Meter\nCIRCLE 106 owner=Water.Meter center=0,0,0 radius=0.5\n" +
             "LINE 107 layer=C-WATR-PIPE start=0,10,0 end=200,10,0\n" +
             "ALIGNMENT 108 name=\"Main Street\" vertices=0,0,0;300,0,0\nALIGNMENT 109 name=\"Side Road\" vertices=0,500,0;0,900,0\n" +
-            "TINSURFACE 10A name=EG points=0,0,100;10,0,101;0,10,102\nLINE 10B start=0,0,0 end=5,5,0\n";
+            "TINSURFACE 10A name=EG points=0,0,100;10,0,101;0,10,102\nTINVOLUMESURFACE 10C name=EG-VOL base=10A comparison=10A\nLINE 10B start=0,0,0 end=5,5,0\n";
         const string Grid = "LAYER 100 name=V-GRID color=8\nLINE 101 layer=V-GRID start=0,0,0 end=100,0,0\n";
 
         static string Run(string script, List<string> shown = null)
@@ -57,15 +57,15 @@ namespace Tests
         {
             var shown = new List<string>();
             Run("ListAlignmentNames\nListSurfaceNames", shown);
-            Assert.Equal(new[] { ": ALIGNMENT NAME = Main Street", ": ALIGNMENT NAME = Side Road", ": SURAFCE NAME = EG" }, shown);
+            Assert.Equal(new[] { ": ALIGNMENT NAME = Main Street", ": ALIGNMENT NAME = Side Road", ": SURAFCE NAME = EG", ": SURAFCE NAME = EG-VOL" }, shown);
         }
 
         [Fact]
         public void CivilInfoCountsAlignmentsSitesAndSurfaces()
         {
             string t = Run("acCivil3dInfo\nCivil3dInfo");
-            Assert.Contains("This drawing contains 2 alignments, 0 sites and 1 surfaces.", t);
-            Assert.Equal(new[] { 2, 0, 1 }, new[] { CS.CivilDotNet.iAlignmentsCount, CS.CivilDotNet.iSitesCount, CS.CivilDotNet.iSurfacesCount });
+            Assert.Contains("This drawing contains 2 alignments, 0 sites and 2 surfaces.", t);
+            Assert.Equal(new[] { 2, 0, 2 }, new[] { CS.CivilDotNet.iAlignmentsCount, CS.CivilDotNet.iSitesCount, CS.CivilDotNet.iSurfacesCount });
         }
 
         [Fact]
@@ -131,11 +131,11 @@ namespace Tests
         }
 
         [Fact]
-        public void InsertBlockPlacesAReferenceAndWarnsOfAMissingBlock()
+        public void InsertBlockPlacesARotatedReferenceAndWarnsOfAMissingBlock()
         {
             var shown = new List<string>();
-            string t = Run("(CsInsertBlock (list \"Water.Meter\" 5.0 5.0 0.0 0.0 2.0 2.0 2.0 \"C-WATR-SERV\"))\n(CsInsertBlock (list \"Nope\" 5.0 5.0 0.0 0.0 2.0 2.0 2.0 \"0\"))\nLIST", shown);
-            Assert.Contains("layer=C-WATR-SERV name=Water.Meter position=5,5,0 rotation=0 scale=2,2,2", t);
+            string t = Run("(CsInsertBlock (list \"Water.Meter\" 5.0 5.0 0.0 0.5 2.0 2.0 2.0 \"C-WATR-SERV\"))\n(CsInsertBlock (list \"Nope\" 5.0 5.0 0.0 0.0 2.0 2.0 2.0 \"0\"))\nLIST", shown);
+            Assert.Contains("layer=C-WATR-SERV name=Water.Meter position=5,5,0 rotation=0.5 scale=2,2,2", t);
             Assert.Single(shown);
         }
 
@@ -145,7 +145,7 @@ namespace Tests
             string t = Run("(CsInsertDwg (list \"grid.dwg\"))\nLIST");
             Assert.Contains("BLOCK", t);
             Assert.Contains(" name=grid\n", t);
-            Assert.Contains("LAYER 10D name=V-GRID color=8", t);
+            Assert.Contains(" name=V-GRID color=8", t);
             Assert.Contains("owner=grid layer=V-GRID start=0,0,0 end=100,0,0", t);
         }
 

@@ -35,7 +35,9 @@ namespace Tests
         [Fact]
         public void SurfaceBuildMakesTheFinishedTinFromTheDesignLayers()
         {
-            string t = Run("AseSurfaceBuild\n(CreateAseTinSurface)\nLIST");
+            // (CreateAseTinSurface) first in the session names the surface from the naming preferences
+            string t = Run("(CreateAseTinSurface)\nAseSurfaceBuild\n(CreateAseTinSurface)\nLIST");
+            Assert.Contains("(CreateAseTinSurface)\n\"ASE FG TIN surface created.\"", t);
             Assert.Contains("name=FG-ASE-TOP", t);
             Assert.Contains("breaklines=0,0,102;100,0,102;100,100,102;0,100,102;20,20,102;80,80,102", t);
             Assert.Contains("ASE Finished surface already exists!", t);

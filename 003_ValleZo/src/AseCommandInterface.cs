@@ -89,7 +89,8 @@ namespace ValleZo
         }
         public static void getRoadModelSurfaceType()
         {
-            
+            ValleZo.AseDesign.aseRefreshDataPath();
+            ValleZo.AseSurfaces.surfaceNamingElementsLoad();
             AseSurfaces.roadModelSurfaceType = ValleZo.AseRegistry.RegKeyIntegerGet(
                                                ValleZo.AseRegistry.RegKeyApplicationVariables, "roadModelSurfaceType", 1);
             if(ValleZo.AseSurfaces.roadModelSurfaceType < 1)
@@ -120,8 +121,6 @@ namespace ValleZo
         [Autodesk.AutoCAD.Runtime.CommandMethod("AseSurfaceBuild")]
         public static void AseSurfaceBuild()
         {
-            ValleZo.AseDesign.aseRefreshDataPath();
-            ValleZo.AseSurfaces.surfaceNamingElementsLoad();
             getRoadModelSurfaceType();
             ValleZo.AseSurfaces.aseSurfaceFgBuild();
         }
@@ -208,6 +207,7 @@ namespace ValleZo
         public Autodesk.AutoCAD.DatabaseServices.ResultBuffer CreateAseTinSurface(
             Autodesk.AutoCAD.DatabaseServices.ResultBuffer Arguments)
         {
+            getRoadModelSurfaceType();
             string sResult = ValleZo.AseSurfaces.CreateAseTinSurfaceMethod();
             Autodesk.AutoCAD.DatabaseServices.ResultBuffer aResult;
             aResult = new Autodesk.AutoCAD.DatabaseServices.ResultBuffer(new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)Autodesk.AutoCAD.Runtime.LispDataType.Text, sResult));

@@ -44,7 +44,6 @@ namespace ValleZo
 
         private void AseSurfacesToolBar_Load(object sender, EventArgs e)
         {
-            AseSurfaces.surfaceNamingElementsLoad();
             AseCommandInterface.getRoadModelSurfaceType();
             ShowSurfaceValues();
         }

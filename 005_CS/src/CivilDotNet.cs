@@ -158,9 +158,9 @@ namespace CS
             {
                 foreach (Autodesk.AutoCAD.DatabaseServices.ObjectId surfaceId in surfaceIds)
                 {
-                    Autodesk.Civil.DatabaseServices.TinSurface surface =
+                    Autodesk.Civil.DatabaseServices.Surface surface =
                         myT.GetObject(surfaceId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead)
-                        as Autodesk.Civil.DatabaseServices.TinSurface;
+                        as Autodesk.Civil.DatabaseServices.Surface;
                     string sSurfaceName = surface.Name;
                     MessageBox.Show("SURAFCE NAME = " + sSurfaceName);
                 }

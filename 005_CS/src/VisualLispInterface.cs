@@ -309,7 +309,7 @@ namespace CS
         [LispFunction("csCoordinatesAreCoincident")]
         public static ResultBuffer csCoordinatesAreCoincident(ResultBuffer LispArguments)
         {
-            System.Array aLispArguments = LispArguments.AsArray();
+            System.Array aLispArguments = (LispArguments ?? new ResultBuffer()).AsArray();
             double doublepsilon;
 
             if (aLispArguments.Length < 2)
@@ -352,7 +352,7 @@ namespace CS
         [LispFunction("csRadiansToDegrees")]
         public ResultBuffer csRadiansToDegrees(ResultBuffer LispArguments)
         {
-            System.Array aLispArguments = LispArguments.AsArray();
+            System.Array aLispArguments = (LispArguments ?? new ResultBuffer()).AsArray();
             ResultBuffer rbRetVal = null;
             double dbRadians;
             double dbDegrees;
@@ -378,7 +378,7 @@ namespace CS
         [LispFunction("AngleNormalize")]
         public ResultBuffer AngleNormalize(ResultBuffer LispArguments)
         {
-            System.Array aLispArguments = LispArguments.AsArray();
+            System.Array aLispArguments = (LispArguments ?? new ResultBuffer()).AsArray();
             ResultBuffer rbRetVal = null;
             double dbInput;
 
@@ -485,7 +485,7 @@ namespace CS
 
             String layername = Convert.ToString(((TypedValue)aArgs.GetValue(9)).Value);
 
-            ObjectId oidBlockReferenceInsert = CsObjectCreation.InsertDrawingAsBlock1(blockName,insPt, scaleValue, layername);
+            ObjectId oidBlockReferenceInsert = CsObjectCreation.InsertDrawingAsBlock1(blockName,insPt, rotationValue, scaleValue, layername);
             TypedValue[] retArray = new TypedValue[1];
             retArray[0] = new TypedValue((int)LispDataType.ObjectId, oidBlockReferenceInsert);
             return new ResultBuffer(retArray);

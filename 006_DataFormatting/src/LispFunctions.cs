@@ -22,7 +22,7 @@ namespace DataFormatting
         [LispFunction("Unnamed")]
         public ResultBuffer Unnamed(ResultBuffer LispArguments)
         {
-            Array MyArguments = LispArguments.AsArray();
+            Array MyArguments = (LispArguments ?? new ResultBuffer()).AsArray();
             ResultBuffer mResBuf = null;
             if (MyArguments.Length != 8)
             {
@@ -57,7 +57,7 @@ namespace DataFormatting
         [LispFunction("DegreesToRadians")]
         public ResultBuffer DegreesToRadians(ResultBuffer LispArguments)
         {
-            Array MyArguments = LispArguments.AsArray();
+            Array MyArguments = (LispArguments ?? new ResultBuffer()).AsArray();
             ResultBuffer mResBuf = null;
 
             double radians = 0.0;
@@ -86,7 +86,7 @@ namespace DataFormatting
         [LispFunction("RadiansToDegrees")]
         public ResultBuffer RadiansToDegrees(ResultBuffer LispArguments)
         {
-            Array MyArguments = LispArguments.AsArray();
+            Array MyArguments = (LispArguments ?? new ResultBuffer()).AsArray();
             ResultBuffer mResBuf = null;
 
             double radians = 0.0;

@@ -28,7 +28,7 @@ namespace GeometricSolutions
         [LispFunction("CoordinatesAreCoincident")]
         public static ResultBuffer CoordinatesAreCoincident(ResultBuffer LispArguments)
         {
-            int lngArgsLength = LispArguments.AsArray().Length;
+            int lngArgsLength = (LispArguments ?? new ResultBuffer()).AsArray().Length;
 
             if (lngArgsLength < 2)
             {
@@ -92,12 +92,12 @@ namespace GeometricSolutions
         [LispFunction("ArcGetMidpoint")]
         public ResultBuffer ArcGetMidpoint(ResultBuffer LispArguments)
         {
-            if (LispArguments.AsArray().Length < 8)
+            if ((LispArguments ?? new ResultBuffer()).AsArray().Length < 8)
             {
                 Editor ed = ACCORE.Application.DocumentManager.MdiActiveDocument.Editor;
                 ed.WriteMessage("\nERROR: No enough arguments passed to C#.net.\n"
                                        + "Found: '" +
-                                       LispArguments.AsArray().Length.ToString() + "' arguments.");
+                                       (LispArguments ?? new ResultBuffer()).AsArray().Length.ToString() + "' arguments.");
 
                 return LispArguments;
             }
@@ -128,7 +128,7 @@ namespace GeometricSolutions
         [LispFunction("AngleNormalize")]
         public ResultBuffer AngleNormalize(ResultBuffer LispArguments)
         {
-            var tempLispArray = LispArguments.AsArray();
+            var tempLispArray = (LispArguments ?? new ResultBuffer()).AsArray();
             ResultBuffer resbuffreturn = null;
             double dblRadsAngle;
 

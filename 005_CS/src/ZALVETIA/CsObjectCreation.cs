@@ -353,7 +353,7 @@ namespace CS
         /// </summary>
         /// <param name="name">Drawing to insert</param>
         /// <param name="point3d">Insertion point</param>
-        public static ObjectId InsertDrawingAsBlock1(string name, Point3d point3d, Scale3d csScale3d, string sLayerName)
+        public static ObjectId InsertDrawingAsBlock1(string name, Point3d point3d, Double rotation, Scale3d csScale3d, string sLayerName)
         {
             ObjectId objIdNull = ObjectId.Null;
             Database dbxref = HostApplicationServices.WorkingDatabase;
@@ -382,6 +382,7 @@ namespace CS
                     bref.ForceAnnoAllVisible = true;
 
                     bref.ScaleFactors = csScale3d;
+                    bref.Rotation = rotation;
                     bref.Annotative = AnnotativeStates.False;
 
                     tr.Commit();
