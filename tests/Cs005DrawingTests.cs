@@ -12,7 +12,7 @@ namespace Tests
     public class Cs005DrawingTests
     {
         const string Site = "LAYER 101 name=C-WATR-PIPE color=5\nLAYER 102 name=C-WATR-SERV color=4\nLAYER 103 name=C-WATR-STAN color=2\n" +
-            "BLOCK 105 name=Water.Meter\nCIRCLE 106 owner=Water.Meter center=0,0,0 radius=0.5\n" +
+            "STYLE 104 name=RomanS\nBLOCK 105 name=Water.Meter\nCIRCLE 106 owner=Water.Meter center=0,0,0 radius=0.5\n" +
             "LINE 107 layer=C-WATR-PIPE start=0,10,0 end=200,10,0\n" +
             "ALIGNMENT 108 name=\"Main Street\" vertices=0,0,0;300,0,0\nALIGNMENT 109 name=\"Side Road\" vertices=0,500,0;0,900,0\n" +
             "TINSURFACE 10A name=EG points=0,0,100;10,0,101;0,10,102\nTINVOLUMESURFACE 10C name=EG-VOL base=10A comparison=10A\nLINE 10B start=0,0,0 end=5,5,0\n";
@@ -69,22 +69,28 @@ namespace Tests
         }
 
         [Fact]
-        public void SelectedObjectsTurnGreenAndTheXdataFilterCountsNone()
+        public void SelectedObjectsTurnGreenAndTheXdataFilterCountsPipesWithMyAppData()
         {
-            string t = Run("SelectObjectsOnscreen\n10B 107\nFilterXdata\nALL\nLIST");
-            Assert.Contains("LINE 10B owner=*Model_Space layer=0 color=3", t);
+            HostRun.WorkFolder();
+            // two pipes, one with MY_APP data, and a line elsewhere with MY_APP data
+            File.WriteAllText("xd.dwg", "REGAPP 100 name=MY_APP\n" + Site.Replace("LINE 10B start", "LINE 10B xdata=MY_APP start") +
+                "LINE 10E layer=C-WATR-PIPE start=0,20,0 end=200,20,0 xdata=MY_APP\n");
+            string t = Dialogs.Run("OPEN xd.dwg\nSelectObjectsOnscreen\n10B 107\nFilterXdata\nALL\nLIST", null, null, "005_CS");
+            Assert.Contains("LINE 10B owner=*Model_Space layer=0 color=3 xdata=MY_APP", t);
             Assert.Contains("LINE 107 owner=*Model_Space layer=C-WATR-PIPE color=3", t);
-            Assert.Contains("** Alert ** Number of objects selected: 0", t);
+            Assert.Contains("** Alert ** Number of objects selected: 1", t);
         }
 
         [Fact]
         public void SettingsAndEmptyCommandsRun()
         {
-            string t = Run("OsnapSetEndpoint\naccScreenUpdate\nAbcdEfg\nProtoType\nProtoTypeDialog\n(userStatusAudit)\nSendACommandToAutoCAD");
+            string t = Run("OsnapSetEndpoint\naccScreenUpdate\nAbcdEfg\nProtoType\nProtoTypeDialog\n(userStatusAudit)\nSendACommandToAutoCAD\nLIST");
             Assert.Equal(1, AcApp.GetSystemVariable("OSMODE"));
-            Assert.DoesNotContain("; error", t.Substring(0, t.IndexOf("SendACommandToAutoCAD")));
-            Assert.Contains("Command: ._circle", t);
-            Assert.Contains("Command: ._zoom", t);
+            Assert.DoesNotContain("; error", t);
+            Assert.DoesNotContain("Unknown command", t);
+            // the sent strings run in order, each word answering the prompt before it
+            Assert.Contains("Command: ._circle\nSpecify center point for circle: 2,2,0\nSpecify radius of circle: 4\nCommand: ._zoom\n", t);
+            Assert.Contains("layer=0 center=2,2,0 radius=4", t);
         }
 
         [Fact]
@@ -126,8 +132,8 @@ namespace Tests
         [Fact]
         public void SingleLineTextGoesOnTheGivenLayerInTheGivenStyle()
         {
-            string t = Run("(CsSingleLineTextGenerator (list 10.0 20.0 0.0 0.0 0.5 \"HELLO\" \"C-WATR-STAN\" \"Standard\"))\nLIST");
-            Assert.Contains("layer=C-WATR-STAN text=HELLO position=10,20,0 height=0.5 rotation=0 style=Standard", t);
+            string t = Run("(CsSingleLineTextGenerator (list 10.0 20.0 0.0 0.0 0.5 \"HELLO\" \"C-WATR-STAN\" \"RomanS\"))\nLIST");
+            Assert.Contains("layer=C-WATR-STAN text=HELLO position=10,20,0 height=0.5 rotation=0 style=RomanS", t);
         }
 
         [Fact]

@@ -125,9 +125,9 @@ namespace Tests
         }
 
         [Fact]
-        public void CsDatabaseStopsInItsConstructorBecauseMonoHasNoOleDb()
+        public void CsDatabaseStopsInItsConstructorBecauseMonoHasNoOleDbAndTheHostGoesOn()
         {
-            // In a child process: the half-built OleDbConnection's finalizer throws again and ends the process.
+            // In a child process: the half-built OleDbConnection's finalizer throws again; the host's setting lets it go on.
             string dir = HostRun.WorkFolder();
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "AcadHost.exe") + "\" \"" + Path.Combine(bin, Part + ".dll") + "\"")
@@ -137,14 +137,12 @@ namespace Tests
             };
             using (Process host = Process.Start(start))
             {
-                host.StandardInput.Write("cvldb\nQUIT\n");
+                host.StandardInput.Write("cvldb\nLIST\nQUIT\n");
                 host.StandardInput.Close();
                 string output = host.StandardOutput.ReadToEnd(), error = host.StandardError.ReadToEnd();
                 Assert.True(host.WaitForExit(60000));
-                Assert.Contains("Command: cvldb\n; error: NotImplementedException: OleDb is not implemented.", output);
-                Assert.Contains("at System.Data.OleDb.OleDbConnection.Dispose", error);
-                Assert.Contains("at System.ComponentModel.Component.Finalize", error);
-                Assert.NotEqual(0, host.ExitCode);
+                Assert.Contains("Command: cvldb\n; error: NotImplementedException: OleDb is not implemented.\nCommand: LIST\nBLOCK", output);
+                Assert.Equal(0, host.ExitCode);
             }
         }
 
@@ -320,7 +318,7 @@ namespace Tests
             Assert.Contains("Author:\t" + Environment.UserName + "\r\n\r\nSeal list needs Marlow\r\n", feedback);
             Assert.EndsWith("Earlier comment", feedback);
             Assert.Equal("1", Reg("SystemVariables", "csSilent"));
-            Assert.Contains("\n2\nCommand: ( progn ( setq gsActivitySpecification", t);
+            Assert.Contains("\n2\nCommand: ( progn ( setq gsActivitySpecification ( strcat \"<Settings><valteRio><Settings><PlanType>\" ) ) ( princ ) )\nnil\n", t);
             foreach (string tag in new[] { "<Settings><PlanType>", "<CommandLineMessages><Suppressed>", "<Status><Adjusted>", "<UserComment>" })
                 Assert.Contains("Command: ( setq gsActivitySpecification ( strcat \"<Settings><valteRio>" + tag + "\" ) )", t.Replace("( progn ( setq", "( setq"));
             Assert.Contains("; error: no function definition: CSUTILIZATIONLOG", t);

@@ -4,12 +4,15 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.EditorInput;
+using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 
 namespace AcadHost
@@ -44,11 +47,12 @@ namespace AcadHost
             HostSession.Documents.Open(null, true);
         }
 
-        /// <summary>The next entry: what queued strings left, else the next input line (null at its end).</summary>
+        /// <summary>The next entry: the queued answers and sent strings first, else the next input line (null at its end).</summary>
         private string Next()
         {
             string line;
-            if (front.Count > 0) line = front.Dequeue();
+            bool queued = front.Count > 0;
+            if (queued) line = front.Dequeue();
             else
             {
                 output.Flush();
@@ -58,7 +62,7 @@ namespace AcadHost
                     System.Windows.Forms.Application.DoEvents();
                 }
             }
-            if (echo && line != null) output.WriteLine(line);
+            if ((echo || queued) && line != null) output.WriteLine(line);
             else if (line == null) output.WriteLine();
             return line;
         }
@@ -72,6 +76,7 @@ namespace AcadHost
                 string line = Next();
                 if (line == null) break;
                 Execute(line);
+                DrainPending();
             }
             output.Flush();
         }
@@ -86,7 +91,6 @@ namespace AcadHost
             string name = (space < 0 ? line : line.Substring(0, space)).TrimStart('_', '.', '-').ToUpperInvariant();
             string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
             RunCommand(name, rest);
-            DrainPending();
         }
 
         private void RunCommand(string name, string rest)
@@ -104,13 +108,21 @@ namespace AcadHost
                         doc.Name = path;
                         break;
                     case "LIST": foreach (string l in doc.Database.ListLines(false)) output.WriteLine(l); break;
+                    case "CIRCLE":
+                        Answers(rest);
+                        PromptPointResult center = doc.Editor.GetPoint("Specify center point for circle: ");
+                        if (center.Status != PromptStatus.OK) break;
+                        double radius = double.Parse(Argument("", "Specify radius of circle: "), CultureInfo.InvariantCulture);
+                        ((BlockTableRecord)doc.Database.CurrentSpaceId.GetObject(OpenMode.ForWrite)).AppendEntity(new Circle(center.Value, Vector3d.ZAxis, radius));
+                        break;
+                    case "ZOOM": Answers(rest); Argument("", "Specify corner of window, enter a scale factor (nX or nXP), or [All/Center/Dynamic/Extents/Previous/Scale/Window/Object] <real time>: "); break;
                     case "QUIT":
                         quit = HostSession.Documents.Cast<Document>().All(d => d.OnBeginClose());
                         break;
                     default:
                         MethodInfo m;
                         if (!commands.TryGetValue(name, out m)) { output.WriteLine("Unknown command \"" + name + "\"."); return; }
-                        foreach (string answer in rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)) front.Enqueue(answer);
+                        Answers(rest);
                         m.Invoke(m.IsStatic ? null : Instance(m.DeclaringType), m.GetParameters().Length == 0 ? null : new object[] { null });
                         break;
                 }
@@ -120,8 +132,13 @@ namespace AcadHost
                 if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
                 output.WriteLine("; error: " + e.GetType().Name + ": " + e.Message);
             }
-            front.Clear();
             HostSession.Documents.MdiActiveDocument?.OnCommandEnded(name);
+        }
+
+        /// <summary>Words typed after a command's name answer its prompts, as if each space were Enter.</summary>
+        private void Answers(string rest)
+        {
+            foreach (string answer in rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)) front.Enqueue(answer);
         }
 
         private string Argument(string rest, string prompt)
@@ -131,7 +148,8 @@ namespace AcadHost
             return (Next() ?? "").Trim().Trim('"');
         }
 
-        /// <summary>Strings sent with SendStringToExecute: each ( expression ) or word becomes an entry.</summary>
+        /// <summary>Strings sent with SendStringToExecute, in the order sent: each ( expression ) or word becomes
+        /// a queued entry (each space is an Enter), so a word after a command answers that command's prompts.</summary>
         private void DrainPending()
         {
             while (HostSession.Pending.Count > 0)
@@ -147,12 +165,7 @@ namespace AcadHost
                     else while (pos < text.Length && !char.IsWhiteSpace(text[pos])) pos++;
                     entries.Add(text.Substring(start, pos - start));
                 }
-                foreach (string entry in entries)
-                {
-                    output.Write("Command: ");
-                    output.WriteLine(entry);
-                    Execute(entry);
-                }
+                foreach (string entry in entries) front.Enqueue(entry);
             }
         }
 
@@ -194,7 +207,6 @@ namespace AcadHost
                 if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
                 output.WriteLine("; error: " + e.Message);
             }
-            DrainPending();
         }
 
         private object Eval(Expr e)
@@ -215,6 +227,15 @@ namespace AcadHost
                 case "list": return args.Select(Eval).ToList();
                 case "quote": return Eval(new Expr { Items = args[0].Items, Symbol = args[0].Symbol, Atom = args[0].Atom, Quoted = true });
                 case "strcat": return string.Concat(args.Select(Eval));
+                case "progn":
+                    object result = null;
+                    foreach (Expr a in args) result = Eval(a);
+                    return result;
+                case "princ":
+                    if (args.Count == 0) return null;
+                    object shown = Eval(args[0]);
+                    output.Write(shown as string ?? Lisp.Print(shown));
+                    return shown;
                 case "setvar": HostSession.Set(args[0].Atom as string ?? "", Eval(args[1])); return Eval(args[1]);
                 case "setq":
                     object last = null;

@@ -81,7 +81,7 @@ namespace Autodesk.AutoCAD.EditorInput
     }
 
     /// <summary>Group codes: 0 kind, 2 block name, 8 layer, 62 colour (wildcards * ? and comma lists),
-    /// -4 "&lt;OR" "OR&gt;" "&lt;AND" "AND&gt;" "&lt;NOT" "NOT&gt;"; 1001 (xdata application) matches no entity here.</summary>
+    /// -4 "&lt;OR" "OR&gt;" "&lt;AND" "AND&gt;" "&lt;NOT" "NOT&gt;"; 1001 the applications of the entity's extended data.</summary>
     public class SelectionFilter
     {
         private readonly TypedValue[] values;
@@ -124,7 +124,7 @@ namespace Autodesk.AutoCAD.EditorInput
                 case 2: return e is BlockReference br && Wild(text, br.Name);
                 case 8: return Wild(text, e.Layer);
                 case 62: return Convert.ToInt32(v.Value) == e.ColorIndex;
-                case 1001: return false;
+                case 1001: return e.xdataApps.Any(app => Wild(text, app));
                 default: return true;
             }
         }

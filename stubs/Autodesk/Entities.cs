@@ -15,13 +15,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public abstract class Entity : DBObject
     {
-        public string Layer { get; set; } = "0";
+        internal string layerName;
+        /// <summary>"0" until set; an entity appended with none set takes the drawing's current layer.</summary>
+        public string Layer { get => layerName ?? "0"; set => layerName = value; }
         public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByLayer, 256);
         public int ColorIndex { get => Color.ColorIndex; set => Color = Color.FromColorIndex(ColorMethod.ByAci, (short)value); }
         public string Linetype { get; set; } = "ByLayer";
         public LineWeight LineWeight { get; set; } = LineWeight.ByLayer;
         public bool Visible { get; set; } = true;
         public bool ForceAnnoAllVisible { get; set; }
+        /// <summary>The applications whose extended data the entity holds (each with its REGAPP record).</summary>
+        internal string[] xdataApps = new string[0];
         public string BlockName => db != null && db.objects.TryGetValue(ownerHandle, out DBObject o) ? (o as BlockTableRecord)?.Name ?? "" : "";
 
         public void SetDatabaseDefaults() => SetDatabaseDefaults(HostApplicationServices.WorkingDatabase);
@@ -67,6 +71,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             p.Set("layer", Layer);
             if (!Color.IsByLayer) p.Set("color", Color.ColorIndex);
             if (Linetype != "ByLayer") p.Set("linetype", Linetype);
+            if (xdataApps.Length > 0) p.Set("xdata", string.Join(",", xdataApps));
             base.Write(p);
         }
         internal override void Read(Props p)
@@ -75,6 +80,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
             Layer = p.Get("layer", "0");
             if (p.Has("color")) ColorIndex = (int)p.Num("color");
             Linetype = p.Get("linetype", "ByLayer");
+            xdataApps = p.Get("xdata", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            foreach (string app in xdataApps)
+                if (db.Table<RegAppTableRecord>(app) == null) throw new System.IO.InvalidDataException("xdata of application " + app + ": its REGAPP must stand before it");
         }
     }
 
@@ -286,13 +294,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Rotation { get; set; }
         public string TextString { get; set; } = "";
         public AttachmentPoint Justify { get; set; } = AttachmentPoint.BaseLeft;
-        internal string TextStyleName = "Standard";
+        internal string TextStyleName;
         public new void SetDatabaseDefaults() { base.SetDatabaseDefaults(); TextStyleName = HostApplicationServices.WorkingDatabase?.CurrentTextStyleName ?? "Standard"; }
         internal override void Write(Props p)
         {
             base.Write(p);
             p.Set("text", TextString); p.Set("position", Position); p.Set("height", Height); p.Set("rotation", Rotation);
-            p.Set("style", TextStyleName);
+            p.Set("style", TextStyleName ?? "Standard");
             if (Justify != AttachmentPoint.BaseLeft) { p.Set("justify", Justify.ToString()); p.Set("alignment", AlignmentPoint); }
         }
         internal override void Read(Props p)

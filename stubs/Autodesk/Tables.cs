@@ -60,6 +60,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Geometry.Point3d Origin { get; set; }
         public ObjectId AppendEntity(Entity entity)
         {
+            if (entity.layerName == null) entity.Layer = db.CurrentLayerName;
+            if (entity is DBText text && text.TextStyleName == null) text.TextStyleName = db.CurrentTextStyleName;
             db.Add(entity, handle);
             entities.Add(entity.handle);
             return entity.ObjectId;
