@@ -149,23 +149,19 @@ namespace Tests
         [Fact]
         public void FileNamesCopyToClipboardThenCreateDrawingFromTheTemplate()
         {
-            string dir = HostRun.WorkFolder();
-            string support = @"C:\Program Files\PrideRa14\Support";
-            Directory.CreateDirectory(support);
-            File.WriteAllText(Path.Combine(support, "PrideRa.dwt"), "LAYER 100 name=TEMPLATE-LAYER\n");
-            File.WriteAllLines(support + @"\Applications.WaterResources.txt", new[] { "Water plans sheet file", "Water plans cover sheet" });
+            string dir = HostRun.WorkFolder();   // places the shipped Applications.<Department>.txt and PrideRa.dwt
             ClearReg("FileNaming");
             SetReg("FileNaming", "Timer01", "1");
 
             var applications = new List<string>();
-            string clipName = null, history = null, drawingName = null;
+            string clipName = null, history = null, drawingName = null, template = null;
             int opened = 0;
             Run<CS.dlgFileNames>("ase_FN\nase_FN", f =>
             {
-                Find<RadioButton>(f, "radDeptWater").PerformClick();
                 var list = Find<ListBox>(f, "lstApplication");
                 if (opened++ == 0)
                 {
+                    Find<RadioButton>(f, "radDeptWater").PerformClick();
                     applications.AddRange(list.Items.Cast<string>());
                     list.SelectedItem = "Water plans cover sheet";
                     Find<TextBox>(f, "tbxSpecification").Text = "Phase3";
@@ -174,23 +170,26 @@ namespace Tests
                 }
                 else
                 {
+                    Find<RadioButton>(f, "radDeptSurvey").PerformClick();
                     history = string.Join(" ", Find<ListBox>(f, "lstSpecification").Items.Cast<string>());
-                    list.SelectedItem = "Water plans sheet file";
+                    list.SelectedItem = "Topo survey";
                     Find<ListBox>(f, "lstSpecification").SelectedIndex = 0;
                     Click(Find<ListBox>(f, "lstSpecification"));
                     drawingName = Find<TextBox>(f, "tbxFileNameResult").Text;
+                    template = Find<TextBox>(f, "tbxTemplateSelected").Text;
                     Find<Button>(f, "btnCreateDrawing").PerformClick();
                 }
             });
-            Assert.Equal(new[] { "Water plans cover sheet", "Water plans sheet file" }, applications);
+            Assert.Equal(File.ReadAllLines(@"C:\Program Files\PrideRa14\Support\Applications.WaterResources.txt").OrderBy(n => n), applications);
             // department, mode (the code's disabled Base Map / Sheet radios: "?" on Windows, Mono's Select() checks them), application, user spec
             Assert.Matches(@"^W.\.60\.Phase3\.dwg$", clipName);
             Assert.Equal(clipName, Clipboard.GetText());
-            Assert.Matches(@"^W.\.62\.Phase3\.dwg$", drawingName);
+            Assert.Matches(@"^V.\.93\.Phase3\.dwg$", drawingName);
             Assert.Equal("Phase3 <> 00 01 02 Page Phase1 Phase2", history);
             Assert.Equal(new[] { "Phase3", "<>", "00", "01", "02", "Page", "Phase1", "Phase2" }, (string[])Registry.GetValue(Root + "FileNaming", "Specifications", null));
             Assert.Equal("0", Reg("FileNaming", "Timer01"));
-            Assert.Equal("LAYER 100 name=TEMPLATE-LAYER\n", File.ReadAllText(Path.Combine(dir, "\\" + drawingName)));
+            Assert.Equal("PrideRa.dwt", Path.GetFileName(template));
+            Assert.Equal(File.ReadAllText(template), File.ReadAllText(Path.Combine(dir, "\\" + drawingName)));
         }
 
         [Fact]

@@ -26,6 +26,9 @@ namespace Tests
             File.Copy(Path.Combine(Source, "005_CS/support/AseLayers.txt"), Path.Combine(dir, "C:\\Program Files\\AseCivil14\\Support\\AseLayers.txt"));
             foreach (string jpg in Directory.GetFiles(Path.Combine(Source, "003_ValleZo/support"), "*.JPG"))
                 File.Copy(jpg, Path.Combine(dir, "C:\\Program Files\\PrideRa14\\Support\\" + Path.GetFileName(jpg)));
+            foreach (string txt in Directory.GetFiles(Path.Combine(Source, "005_CS/support"), "Applications.*.txt"))
+                File.Copy(txt, Path.Combine(dir, "C:\\Program Files\\PrideRa14\\Support\\" + Path.GetFileName(txt)));
+            File.Copy(Path.Combine(Source, "005_CS/support/PrideRa.dwt"), Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "C:\\Program Files\\PrideRa14\\Support")).FullName, "PrideRa.dwt"));
             Directory.CreateDirectory(Path.Combine(dir, "C:/Temp"));
             Directory.SetCurrentDirectory(dir);
             return dir;
