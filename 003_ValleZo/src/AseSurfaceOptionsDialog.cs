@@ -72,7 +72,6 @@ namespace ValleZo
                 KEY_TOP_PREFIX + tbxTopPrefix.Text, KEY_TOP_ROOT + tbxTopRoot.Text, KEY_TOP_SUFFIX + tbxTopSuffix.Text,
                 KEY_DATUM_PREFIX + tbxDatumPrefix.Text, KEY_DATUM_ROOT + tbxDatumRoot.Text, KEY_DATUM_SUFFIX + tbxDatumSuffix.Text };
             CS.CsFoldersAndFiles.CsFileWriterSingleLine(AseDesign.sDataPath, surfaceNamePreferencesFileName, ".txt", String.Join(Environment.NewLine, sLines));
-            AseSurfaces.surfaceNamingElementsLoad();
             AseCommandInterface.getRoadModelSurfaceType();
             this.Close();
         }

@@ -295,7 +295,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string TextString { get; set; } = "";
         public AttachmentPoint Justify { get; set; } = AttachmentPoint.BaseLeft;
         internal string TextStyleName;
-        public new void SetDatabaseDefaults() { base.SetDatabaseDefaults(); TextStyleName = HostApplicationServices.WorkingDatabase?.CurrentTextStyleName ?? "Standard"; }
         internal override void Write(Props p)
         {
             base.Write(p);
