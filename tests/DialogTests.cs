@@ -57,7 +57,11 @@ namespace Tests
             File.WriteAllLines(Path.Combine(permissions, "Arden.Permissions.txt"), new[] { @"P:\Projects\2031", "CAD Staff", "1/1/2020", "12/31/2099" });
             File.WriteAllLines(Path.Combine(permissions, "Bexley.Permissions.txt"), new[] { "ALL Projects", "CAD Staff", "1/1/2012", "12/31/2020" });
             File.WriteAllLines(Path.Combine(permissions, "Carvell.Permissions.txt"), new[] { @"P:\Projects\1999", "CAD Staff", "N/A", "N/A" });
-            foreach (string dwg in new[] { "Arden.PE12345.TX.dwg", "Bexley.PE777.TX.dwg", "Carvell.PE555.OK.dwg" })
+            // a folder whose name holds "ALL" grants that folder alone; a file's "ALL Projects" record beside a folder's stands
+            Directory.CreateDirectory(@"P:\Projects\Hallam");
+            File.WriteAllLines(Path.Combine(permissions, "Dunmore.Permissions.txt"), new[] { @"P:\Projects\Hallam", "CAD Staff", "N/A", "N/A" });
+            File.WriteAllLines(Path.Combine(permissions, "Ellery.Permissions.txt"), new[] { @"P:\Projects\1999", "CAD Staff", "N/A", "N/A", "ALL Projects", "CAD Staff", "1/1/2020", "12/31/2099" });
+            foreach (string dwg in new[] { "Arden.PE12345.TX.dwg", "Bexley.PE777.TX.dwg", "Carvell.PE555.OK.dwg", "Dunmore.PE888.TX.dwg", "Ellery.PE999.TX.dwg" })
                 File.WriteAllText(Path.Combine(seals, dwg), "");
             new System.Drawing.Bitmap(30, 30).Save(seals + @"\Arden.PE12345.TX.S.PNG", System.Drawing.Imaging.ImageFormat.Png);
             ClearReg("Seals");
@@ -69,7 +73,7 @@ namespace Tests
             Run<CS.CsSeals>("cvlSeals", f =>
             {
                 var engineer = Find<ComboBox>(f, "cbxEngineer");
-                foreach (string name in new[] { "Bexley", "Carvell", "Arden" })
+                foreach (string name in new[] { "Bexley", "Carvell", "Dunmore", "Ellery", "Arden" })
                 {
                     engineer.SelectedItem = name;
                     addEnabled[name] = Find<Button>(f, "btnAddSeal").Enabled;
@@ -81,7 +85,7 @@ namespace Tests
                 Find<Button>(f, "btnAddSeal").PerformClick();
                 closed = !f.Visible;
             });
-            Assert.Equal(new Dictionary<string, bool> { ["Bexley"] = false, ["Carvell"] = false, ["Arden"] = true }, addEnabled);
+            Assert.Equal(new Dictionary<string, bool> { ["Bexley"] = false, ["Carvell"] = false, ["Dunmore"] = false, ["Ellery"] = true, ["Arden"] = true }, addEnabled);
             Assert.Equal(("TX", "PE12345", true, true), (state, registration, image, closed));
             Assert.Equal(new[] { "Arden", "TX", "PE12345", "1", "veritable" },
                 new[] { "Registrant", "State", "Registration", "DateChecked", "Application" }.Select(n => Reg("Seals", n)));

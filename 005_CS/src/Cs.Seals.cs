@@ -157,14 +157,15 @@ namespace CS
                 while (i < arActivePermissions.Count)
                 {
                     bAllOrNone = false;
-                    if (arActivePermissions[i].ToString().ToUpper().Contains("ALL"))
+                    if (arActivePermissions[i].ToString().ToUpper().Contains(sProjectsAll.ToUpper()))
                     {
+                        arlPermissions.AddRange(arActivePermissions.GetRange(i, 4));
                         i = i + 4;
                         bAllOrNone = true;
                     }
                     if (!(bAllOrNone))
                      {
-                        if (arActivePermissions[i].ToString().ToUpper().Contains("NO"))
+                        if (arActivePermissions[i].ToString().ToUpper().Contains(sProjectsNone.ToUpper()))
                         {
                             i = i + 4;
                             bAllOrNone = true;
@@ -294,7 +295,7 @@ namespace CS
         private void SignatureAudit()
         {
             if (bAllSpecificationsSelected() && 
-                File.Exists(sSealsPath + "\\" + cbxEngineer.SelectedItem.ToString() + ".Signature.dwg") && 
+                File.Exists(sSealsPath + "\\" + Convert.ToString(cbxEngineer.SelectedItem) + ".Signature.dwg") && 
                 File.Exists(sSealsPath + "\\" + ImageNameBuilder()))
             {
                 cbxSignature.Enabled = true;
@@ -328,7 +329,7 @@ namespace CS
             string sealType;
             DateTime dtStart;
             DateTime dtEnd;
-            string registrant = cbxEngineer.SelectedItem.ToString();
+            string registrant = Convert.ToString(cbxEngineer.SelectedItem);
             int i = 0; 
             while (!(bAuthorized) && i < saRow)
             {
@@ -352,7 +353,7 @@ namespace CS
                     cbxState.SelectedIndex != -1 &&
                     cbxRegistration.SelectedIndex != -1 &&
                     registrant.ToUpper() == registrantName &&
-                    (sActiveFolder.ToUpper().Contains(projectFolder.ToUpper()) || projectFolder.ToUpper().Contains("ALL")) &&
+                    (sActiveFolder.ToUpper().Contains(projectFolder.ToUpper()) || projectFolder.ToUpper() == sProjectsAll.ToUpper()) &&
                     (sealType.ToUpper().Contains("CAD") || sealType.ToUpper().Contains(sCadUser.ToUpper())) &&
                     (startDate.ToUpper().Contains("N/") || dtToday >= dtStart) &&
                     (endDate.ToUpper().Contains("N/") || dtToday <= dtEnd))
@@ -374,7 +375,7 @@ namespace CS
             string sealType;
             DateTime dtStart;
             DateTime dtEnd;
-            string registrant = cbxEngineer.SelectedItem.ToString();
+            string registrant = Convert.ToString(cbxEngineer.SelectedItem);
             int i = 0;
             while (!(bAuthorized) && i < saRow)
             {
@@ -395,7 +396,7 @@ namespace CS
                 }
 
                 if (registrant.ToUpper() == registrantName &&
-                    (sActiveFolder.ToUpper().Contains(projectFolder.ToUpper()) || projectFolder.ToUpper().Contains("ALL")) &&
+                    (sActiveFolder.ToUpper().Contains(projectFolder.ToUpper()) || projectFolder.ToUpper() == sProjectsAll.ToUpper()) &&
                     (sealType.ToUpper().Contains("CAD") || sealType.ToUpper().Contains(sCadUser.ToUpper())) &&
                     (startDate.ToUpper().Contains("N/") || dtToday >= dtStart) &&
                     (endDate.ToUpper().Contains("N/") || dtToday <= dtEnd))
