@@ -63,7 +63,8 @@ namespace Tests
         [Fact]
         public void CivilInfoCountsAlignmentsSitesAndSurfaces()
         {
-            string t = Run("acCivil3dInfo\nCivil3dInfo");
+            Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\ZALVETIA\SystemVariables", "csSilent", 0);
+            string t = Run("Civil3dInfo");
             Assert.Contains("This drawing contains 2 alignments, 0 sites and 2 surfaces.", t);
             Assert.Equal(new[] { 2, 0, 2 }, new[] { CS.CivilDotNet.iAlignmentsCount, CS.CivilDotNet.iSitesCount, CS.CivilDotNet.iSurfacesCount });
         }

@@ -63,7 +63,7 @@ namespace CS
             iSitesCount = siteIds.Count;
             iSurfacesCount = surfaceIds.Count;
 
-            if (CsRegistry.SilentRegKeyValueGet() == 0) Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(sMessage003);
+            if (CsRegistry.SilentRegKeyValueGet() == 0) Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(str);
         }
 
         //----------------------------------------------------//

@@ -42,7 +42,7 @@ namespace CS
             iSitesCount = sites;
             iSurfacesCount = surfaces;
 
-            if (CsRegistry.SilentRegKeyValueGet() == 0)    Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(sMessage003);
+            if (CsRegistry.SilentRegKeyValueGet() == 0)    Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(sMessage);
         }
 
         public static double AngleFromXAxis(Point2d point1, Point2d point2)
