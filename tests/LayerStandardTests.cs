@@ -63,8 +63,8 @@ namespace Tests
             HostRun.WorkFolder();
             File.WriteAllText("layers.dwg", Drawing);
             var shown = new System.Collections.Generic.List<string>();
-            Dialogs.Run("OPEN layers.dwg\nCsDataBaseLoad\nAdd_evhDocCommandEnded\nSAVEAS a.dwg\nRemove_evhDocCommandEnded\nSAVEAS b.dwg", null, shown, "005_CS");
-            Assert.Equal(new[] { ": Event fired: ADD_EVHDOCCOMMANDENDED", ": Event fired: SAVEAS", ": About to run Standardization Cycle..." }, shown);
+            Dialogs.Run("OPEN layers.dwg\nCsDataBaseLoad\nAdd_evhDocCommandEnded\nCIRCLE\n0,0\n5\nSAVEAS a.dwg\nRemove_evhDocCommandEnded\nSAVEAS b.dwg", null, shown, "005_CS");
+            Assert.Equal(new[] { ": Event fired: ADD_EVHDOCCOMMANDENDED", ": Event fired: CIRCLE", ": Event fired: SAVEAS", ": About to run Standardization Cycle..." }, shown);
             Assert.Contains("name=C-WATR-SERV color=1 linetype=HIDDEN lineweight=35", File.ReadAllText("b.dwg"));
         }
     }

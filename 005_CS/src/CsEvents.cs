@@ -16,7 +16,7 @@ namespace CS
             string s;
             bool b = false;
             s = oCommandEventArgs.GlobalCommandName.ToUpper();
-            if (s.Contains("LAYER") || s.Contains("SAVE") || s.Contains("XATTACH") || s.Contains("REGEN") || s.Contains("CHPROP") || s.Contains("XREF") || s.Contains("SETVAR") || s.Contains("PAGESET") || s.Contains("CS:PLOT") || s.Contains("CS") || s.Contains("CL"))
+            if (s.Contains("LAYER") || s.Contains("SAVE") || s.Contains("XATTACH") || s.Contains("REGEN") || s.Contains("CHPROP") || s.Contains("XREF") || s.Contains("SETVAR") || s.Contains("PAGESET") || s.Contains("CS:PLOT") || s.StartsWith("CS") || s == "CL")
             {
                 MessageBox.Show("About to run Standardization Cycle...");
                 CsLayers.csLayersResetWeightsTypesDescriptions();
