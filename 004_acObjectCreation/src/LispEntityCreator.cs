@@ -86,8 +86,8 @@ namespace acObjectCreation
 
             Point3d Center = (Point3d)((TypedValue)LispArray.GetValue(0)).Value;
             double Radius = Convert.ToDouble(((TypedValue)LispArray.GetValue(1)).Value);
-            double StartAngle = (double)((TypedValue)LispArray.GetValue(2)).Value;
-            double EndAngle = (double)((TypedValue)LispArray.GetValue(3)).Value;
+            double StartAngle = Convert.ToDouble(((TypedValue)LispArray.GetValue(2)).Value);
+            double EndAngle = Convert.ToDouble(((TypedValue)LispArray.GetValue(3)).Value);
 
             //Submit to function
 
@@ -240,8 +240,8 @@ namespace acObjectCreation
                 for (int i = 1; i <= Vertices.Length - 3; i += 2)
                 {
                     // Get the X and Y coordinates from the array
-                    double x = (double)((TypedValue)Vertices.GetValue(i)).Value;
-                    double y = (double)((TypedValue)Vertices.GetValue(i + 1)).Value;
+                    double x = Convert.ToDouble(((TypedValue)Vertices.GetValue(i)).Value);
+                    double y = Convert.ToDouble(((TypedValue)Vertices.GetValue(i + 1)).Value);
 
 
                     // Insert a vertex at the start of the 2D polyline
