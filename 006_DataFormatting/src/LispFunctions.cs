@@ -35,11 +35,11 @@ namespace DataFormatting
                 Point3d centerPoint = (Point3d)((TypedValue)MyArguments.GetValue(0)).Value;
                 Point3d linePoint = (Point3d)((TypedValue)MyArguments.GetValue(1)).Value;
                 Point3d circlePoint = (Point3d)((TypedValue)MyArguments.GetValue(2)).Value;
-                double arcRadiusInFt = (double)((TypedValue)MyArguments.GetValue(3)).Value;
-                double lineAngleInRadians = (double)((TypedValue)MyArguments.GetValue(4)).Value;
-                double circleStartAngleInRadians = (double)((TypedValue)MyArguments.GetValue(5)).Value;
-                double circleEndAngleInRadians = (double)((TypedValue)MyArguments.GetValue(6)).Value;
-                double circleDeltaAngleInRadians = (double)((TypedValue)MyArguments.GetValue(7)).Value;
+                double arcRadiusInFt = Convert.ToDouble(((TypedValue)MyArguments.GetValue(3)).Value);
+                double lineAngleInRadians = Convert.ToDouble(((TypedValue)MyArguments.GetValue(4)).Value);
+                double circleStartAngleInRadians = Convert.ToDouble(((TypedValue)MyArguments.GetValue(5)).Value);
+                double circleEndAngleInRadians = Convert.ToDouble(((TypedValue)MyArguments.GetValue(6)).Value);
+                double circleDeltaAngleInRadians = Convert.ToDouble(((TypedValue)MyArguments.GetValue(7)).Value);
 
                 double circleMidAngleInRadians = lineAngleInRadians + (circleEndAngleInRadians / 2);
                 double theX2change = centerPoint.X + (arcRadiusInFt * System.Math.Cos(circleMidAngleInRadians));
@@ -71,7 +71,7 @@ namespace DataFormatting
             }
             else
             {
-                degrees = (double)((TypedValue)MyArguments.GetValue(0)).Value;
+                degrees = Convert.ToDouble(((TypedValue)MyArguments.GetValue(0)).Value);
                 radians = System.Math.PI * (degrees / 180);
 
 
@@ -100,7 +100,7 @@ namespace DataFormatting
             }
             else
             {
-                radians = (double)((TypedValue)MyArguments.GetValue(0)).Value;
+                radians = Convert.ToDouble(((TypedValue)MyArguments.GetValue(0)).Value);
                 degrees = 180 * (radians / System.Math.PI);
 
 
