@@ -1,5 +1,7 @@
 // 002_CS (the older CS version) loaded in place of 005_CS: its own paving dialogs, registry root and usage-log strings, run through the host.
+extern alias Cs002;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -53,6 +55,29 @@ namespace Tests
             Assert.Contains("Command: CSUS\nCommand: ( setq gsActivitySpecification ( strcat \"<Settings><CS><Utilities>\" ) )\n", t);
             Assert.Contains("Command: ( setq gsActivitySpecification ( strcat \"<Layers><CVL.Standards><Unused>\" ) )\n", t);
             Assert.Equal(2, t.Split(new[] { "Command: ( CsUtilizationLog )" }, System.StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void RegistryRecordStoresTheValueUnderTheKeyItIsGiven()
+        {
+            var registry = typeof(Cs002::CS.DotNetInterface).Assembly.GetType("CS.CsRegistry");
+            registry.GetMethod("RegistryRecordString").Invoke(null, new object[] { Paving, "gdPavingCurbHeight", "5" });
+            registry.GetMethod("RegistryRecordStringArray").Invoke(null, new object[] { Paving, "gdPavingHistory", new[] { "4", "6" } });
+            Assert.Equal("5", Registry.GetValue(Paving, "gdPavingCurbHeight", null));
+            Assert.Equal(new[] { "4", "6" }, Registry.GetValue(Paving, "gdPavingHistory", null));
+        }
+
+        [Fact]
+        public void ListOpenDrawingsListsTheOpenDrawingWindows()
+        {
+            HostRun.WorkFolder();
+            System.IO.File.WriteAllText("site.dwg", "");
+            HostRun.Run("OPEN site.dwg", Part);   // the drawings stay open after the run
+            var timer = new Timer { Interval = 100 };   // closes the debugging message boxes
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList()) f.Close(); };
+            timer.Start();
+            try { Assert.Equal(new[] { "Drawing1.dwg", "site.dwg", null }, Cs002::CS.DotNetInterface.ListOpenDrawings().Take(3)); }
+            finally { timer.Dispose(); }
         }
 
         [Fact]

@@ -408,11 +408,11 @@ namespace CS {
         }
 
         public static void RegistryRecordStringArray(string KeyName, string SubKeyName, string[] StringArray) {
-            Microsoft.Win32.Registry.CurrentUser.SetValue(KeyName + SubKeyName, StringArray);
+            Microsoft.Win32.Registry.SetValue(KeyName, SubKeyName, StringArray);
         }
 
         public static void RegistryRecordString(string KeyName, string SubKeyName, string String) {
-            Microsoft.Win32.Registry.CurrentUser.SetValue(KeyName + SubKeyName, String);
+            Microsoft.Win32.Registry.SetValue(KeyName, SubKeyName, String);
         }
 
         private void RecordLastStringSelected(string arg) {

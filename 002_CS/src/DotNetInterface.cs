@@ -362,15 +362,15 @@ namespace CS
 
             System.Windows.Forms.MessageBox.Show("Debug: ListOpenDrawings() 04" + oDocumentWindowCollection.Count.ToString());
 
-            foreach (ObjectId oDrawing in oDocumentWindowCollection)
+            foreach (DocumentWindow oDrawing in oDocumentWindowCollection)
             {
-                saOpenDrawings[i] = oDrawing.ToString();
+                saOpenDrawings[i] = oDrawing.Text;
 
-                System.Windows.Forms.MessageBox.Show("oDrawing.ToString() = " + oDrawing.ToString());
+                System.Windows.Forms.MessageBox.Show("oDrawing.Text = " + oDrawing.Text);
 
                 i++;
 
-            } // foreach (ObjectId oDrawing in oDocumentWindowCollection)
+            } // foreach (DocumentWindow oDrawing in oDocumentWindowCollection)
 
             System.Windows.Forms.MessageBox.Show("Debug: ListOpenDrawings() 05");
 
