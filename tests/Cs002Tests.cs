@@ -60,11 +60,14 @@ namespace Tests
         [Fact]
         public void RegistryRecordStoresTheValueUnderTheKeyItIsGiven()
         {
-            var registry = typeof(Cs002::CS.DotNetInterface).Assembly.GetType("CS.CsRegistry");
-            registry.GetMethod("RegistryRecordString").Invoke(null, new object[] { Paving, "gdPavingCurbHeight", "5" });
-            registry.GetMethod("RegistryRecordStringArray").Invoke(null, new object[] { Paving, "gdPavingHistory", new[] { "4", "6" } });
-            Assert.Equal("5", Registry.GetValue(Paving, "gdPavingCurbHeight", null));
-            Assert.Equal(new[] { "4", "6" }, Registry.GetValue(Paving, "gdPavingHistory", null));
+            foreach (var registry in new[] { typeof(Cs002::CS.DotNetInterface), typeof(CS.DotNetInterface) }.Select(t => t.Assembly.GetType("CS.CsRegistry")))
+            {   // 002's and 005's
+                string paving = (string)registry.GetField("RegKeyCsPaving").GetValue(null);
+                registry.GetMethod("RegistryRecordString").Invoke(null, new object[] { paving, "gdPavingCurbHeight", "5" });
+                registry.GetMethod("RegistryRecordStringArray").Invoke(null, new object[] { paving, "gdPavingHistory", new[] { "4", "6" } });
+                Assert.Equal("5", Registry.GetValue(paving, "gdPavingCurbHeight", null));
+                Assert.Equal(new[] { "4", "6" }, Registry.GetValue(paving, "gdPavingHistory", null));
+            }
         }
 
         [Fact]
@@ -76,7 +79,11 @@ namespace Tests
             var timer = new Timer { Interval = 100 };   // closes the debugging message boxes
             timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList()) f.Close(); };
             timer.Start();
-            try { Assert.Equal(new[] { "Drawing1.dwg", "site.dwg", null }, Cs002::CS.DotNetInterface.ListOpenDrawings().Take(3)); }
+            try
+            {
+                Assert.Equal(new[] { "Drawing1.dwg", "site.dwg", null }, Cs002::CS.DotNetInterface.ListOpenDrawings().Take(3));
+                Assert.Equal(new[] { "Drawing1.dwg", "site.dwg", null }, CS.DotNetInterface.ListOpenDrawings().Take(3));
+            }
             finally { timer.Dispose(); }
         }
 

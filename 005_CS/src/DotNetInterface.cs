@@ -241,10 +241,10 @@ namespace CS
 
             saOpenDrawings.Initialize();
             MessageBox.Show("Debug: ListOpenDrawings() 04" + dObs.Count.ToString());
-            foreach (ObjectId oDrawing in dObs)
+            foreach (DocumentWindow oDrawing in dObs)
             {
-                saOpenDrawings[i] = oDrawing.ToString();
-                MessageBox.Show("oDrawing.ToString() = " + oDrawing.ToString());
+                saOpenDrawings[i] = oDrawing.Text;
+                MessageBox.Show("oDrawing.Text = " + oDrawing.Text);
                 i++;
             } // foreach
             MessageBox.Show("Debug: ListOpenDrawings() 05");

@@ -685,12 +685,12 @@ namespace CS
 
     public static void RegistryRecordStringArray(string KeyName, string SubKeyName, string[] StringArray)
     {
-      Registry.CurrentUser.SetValue(KeyName + SubKeyName, StringArray);
+      Registry.SetValue(KeyName, SubKeyName, StringArray);
     }
 
     public static void RegistryRecordString(string KeyName, string SubKeyName, string String)
     {
-      Registry.CurrentUser.SetValue(KeyName + SubKeyName, String);
+      Registry.SetValue(KeyName, SubKeyName, String);
     }
 
     private void RecordLastStringSelected(string arg)
