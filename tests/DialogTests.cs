@@ -98,8 +98,9 @@ namespace Tests
             SetReg("Utilities", "HeadwallPipeSize", "12");
             var messages = new List<string>();
             System.Drawing.Image photo = null, typeImage = null;
-            Run<CS.HeadWalls>("HeadWalls", f =>
+            Run<CS.HeadWalls>("HeadWalls\nHeadWalls", f =>
             {
+                if (photo != null) { ClickThroughMessages(Find<Button>(f, "btnPlaceHeadwall"), messages); return; } // no type chosen
                 var panel = Find<Panel>(f, "pnlHeadwallImages");
                 photo = panel.BackgroundImage;
                 Find<ComboBox>(f, "cbxHeadwallType").SelectedItem = "'U' Type";
@@ -110,7 +111,7 @@ namespace Tests
             Assert.NotNull(photo);
             Assert.NotSame(photo, typeImage);
             Assert.Equal("24", Reg("Utilities", "HeadwallPipeSize"));
-            Assert.Equal(new[] { "Headwall Type Selected = 'U' Type" }, messages);
+            Assert.Equal(new[] { "Headwall Type Selected = 'U' Type", "Headwall Type Selected = " }, messages);
         }
 
         [Fact]

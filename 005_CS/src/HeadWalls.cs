@@ -53,7 +53,7 @@ namespace CS {
         }
 
         private void btnPlaceHeadwall_Click(object sender, EventArgs e) {
-            CsGrading.headWallType = cbxHeadwallType.SelectedItem.ToString();
+            CsGrading.headWallType = Convert.ToString(cbxHeadwallType.SelectedItem);
             this.Hide();
             CsGrading.HeadwallCreate();
             this.Close();
