@@ -203,21 +203,25 @@ namespace Tests
             HostRun.WorkFolder();
             SetReg("Utilities", "WaterLabelOffsetLateral", "2.5");
             SetReg("Utilities", "WaterServiceLineLength", "14.5");
-            SetReg("Utilities", "SewerOffsetBaseLotline", "False");
+            SetReg("Utilities", "SewerOffsetBaseLotline", "True");
+            SetReg("Utilities", "SewerTapOffset", "-5");
             SetReg("Utilities", "gdStormDrainPipeWidth", "1.5");
-            decimal lateral = 0, pipe = 0;
+            decimal lateral = 0, pipe = 0, tap = 0;
             Run<CS.UtilitySettings>("CSUS", f =>
             {
                 lateral = Find<NumericUpDown>(f, "numWaterLabelOffsetLateral").Value;
                 pipe = Find<NumericUpDown>(f, "numStormPipeWidth").Value;
+                tap = Find<NumericUpDown>(f, "numSewerTapOffset").Value;   // a lot-line offset is at least 1
                 Find<NumericUpDown>(f, "numWaterServiceLineLength").Value = 20;
+                Find<RadioButton>(f, "radSewerOffsetBaseMiddle").Checked = true;
+                Find<NumericUpDown>(f, "numSewerTapOffset").Value = -5;
                 Find<RadioButton>(f, "radSewerOffsetBaseLotline").Checked = true;
                 Find<NumericUpDown>(f, "numStormPipeWidth").Value = 24;
                 Find<Button>(f, "btnOK").PerformClick();
             });
-            Assert.Equal((2.5m, 18m), (lateral, pipe));
-            Assert.Equal(new[] { "2.5", "20", "True", "2" },
-                new[] { "WaterLabelOffsetLateral", "WaterServiceLineLength", "SewerOffsetBaseLotline", "gdStormDrainPipeWidth" }.Select(n => Reg("Utilities", n)));
+            Assert.Equal((2.5m, 18m, 1m), (lateral, pipe, tap));
+            Assert.Equal(new[] { "2.5", "20", "True", "2", "1" },
+                new[] { "WaterLabelOffsetLateral", "WaterServiceLineLength", "SewerOffsetBaseLotline", "gdStormDrainPipeWidth", "SewerTapOffset" }.Select(n => Reg("Utilities", n)));
         }
 
         [Fact]

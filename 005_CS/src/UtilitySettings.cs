@@ -248,6 +248,7 @@ namespace CS
         private void radSewerOffsetBaseLotline_CheckedChanged(object sender, EventArgs e)
         {
             CsRegistry.RegKeyStoreString(CsRegistry.RegKeyCsUtilities, "SewerOffsetBaseLotline", radSewerOffsetBaseLotline.Checked.ToString());
+            SewerTapOffsetAudit();
         }
 
         /// <summary>
