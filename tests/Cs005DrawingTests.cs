@@ -167,6 +167,17 @@ namespace Tests
         }
 
         [Fact]
+        public void GetEntityTypeNamesAnEntitysType()
+        {
+            Run("");
+            var db = AcApp.DocumentManager.MdiActiveDocument.Database;
+            ObjectId line;
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+                line = ((BlockTableRecord)tr.GetObject(((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForRead)).Cast<ObjectId>().First(id => id.Handle.Value == 0x107);
+            Assert.Equal("Line", typeof(CS.DotNetInterface).Assembly.GetType("CS.CsObjectCreation").GetMethod("GetEntityType").Invoke(null, new object[] { line }));
+        }
+
+        [Fact]
         public void AcDgBlockAddsABlockFromAFileAndInsertsIt()
         {
             Run("");

@@ -758,8 +758,8 @@ namespace CS
 
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
-                BlockTableRecord entity = tr.GetObject(oObject, OpenMode.ForRead) as BlockTableRecord;
-                sEntityType = entity.Name;
+                DBObject entity = tr.GetObject(oObject, OpenMode.ForRead);
+                sEntityType = entity.GetType().Name;
             }
             return sEntityType;
         }
