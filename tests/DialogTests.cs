@@ -159,7 +159,7 @@ namespace Tests
             SetReg("FileNaming", "Timer01", "1");
 
             var applications = new List<string>();
-            string clipName = null, history = null, drawingName = null, template = null;
+            string clipName = null, history = null, drawingName = null, template = null, plat = null;
             int opened = 0;
             Run<CS.dlgFileNames>("ase_FN\nase_FN", f =>
             {
@@ -175,6 +175,9 @@ namespace Tests
                 }
                 else
                 {
+                    Find<RadioButton>(f, "radDeptLandDevt").PerformClick();
+                    list.SelectedItem = "Preliminary plat sheet file";
+                    plat = Find<TextBox>(f, "tbxFileNameResult").Text;
                     Find<RadioButton>(f, "radDeptSurvey").PerformClick();
                     history = string.Join(" ", Find<ListBox>(f, "lstSpecification").Items.Cast<string>());
                     list.SelectedItem = "Topo survey";
@@ -190,6 +193,7 @@ namespace Tests
             Assert.Matches(@"^W.\.60\.Phase3\.dwg$", clipName);
             Assert.Equal(clipName, Clipboard.GetText());
             Assert.Matches(@"^V.\.93\.Phase3\.dwg$", drawingName);
+            Assert.Matches(@"^D.\.21\.", plat);
             Assert.Equal("Phase3 <> 00 01 02 Page Phase1 Phase2", history);
             Assert.Equal(new[] { "Phase3", "<>", "00", "01", "02", "Page", "Phase1", "Phase2" }, (string[])Registry.GetValue(Root + "FileNaming", "Specifications", null));
             Assert.Equal("0", Reg("FileNaming", "Timer01"));

@@ -377,7 +377,7 @@ namespace CS
                     this.radClassSheet.Select();
                     break;
                 case "Preliminary plat sheet file":
-                    this.sApplication = "21?";
+                    this.sApplication = "21";
                     this.sClassification = "?";
                     this.radClassBaseMap.Select();
                     this.radClassSheet.Select();
