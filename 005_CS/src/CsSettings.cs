@@ -19,10 +19,10 @@ namespace CS
             {
 
             Application.SetSystemVariable(
-                    "AUTOSNAP",
-                    39);
+                    "OSMODE",
+                    1);
 
-            System.Windows.Forms.MessageBox.Show(@"ASE just changed 'AUTOSNAP' to 'ENDp'. Check it out, man... I mean, 'please verify this!...'");
+            System.Windows.Forms.MessageBox.Show(@"ASE just changed 'OSMODE' to 'ENDp'. Check it out, man... I mean, 'please verify this!...'");
 
             }
         }
