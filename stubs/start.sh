@@ -13,10 +13,9 @@ for p in 005_CS 001_GeneralSupport 003_ValleZo 004_acObjectCreation 006_DataForm
   parts+=("$root/$p/bin/Debug/net48/$p.dll")
 done
 # Support files where the code reads them (a backslash is part of a file name here).
-mkdir -p "C:/Program Files/CS" "J:/WP_CAD_2013"
+mkdir -p "C:/Program Files/CS"
 cp "$root"/005_CS/support/CVL.StandardLayers.*.csn "C:/Program Files/CS/"
 for f in "$root"/005_CS/support/CVL.StandardLayers.*.csn; do cp "$f" "C:/Program Files/CS\\$(basename "$f")"; done
-touch "J:/WP_CAD_2013/standards.accdb"   # the site's standards database: 005's CsDataBaseLoad only checks that it exists
 cp "$root/005_CS/support/AseLayers.txt" "C:\\Program Files\\AseCivil14\\Support\\AseLayers.txt"
 for f in "$root"/003_ValleZo/support/*.JPG "$root"/005_CS/support/Applications.*.txt; do cp "$f" "C:\\Program Files\\PrideRa14\\Support\\$(basename "$f")"; done
 mkdir -p "C:\\Program Files\\PrideRa14\\Support" && cp "$root/005_CS/support/PrideRa.dwt" "C:\\Program Files\\PrideRa14\\Support/"   # 005 lists its templates from this folder

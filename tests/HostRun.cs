@@ -11,18 +11,16 @@ namespace Tests
     internal static class HostRun
     {
         /// <summary>A fresh working folder standing for the Windows machine, made the current directory,
-        /// with the support files the start script places (the standard-layer table and the site database).</summary>
+        /// with the support files the start script places.</summary>
         static readonly string Source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
 
         internal static string WorkFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "acadhost-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "C:/Program Files/CS"));
-            Directory.CreateDirectory(Path.Combine(dir, "J:/WP_CAD_2013"));
             string csn = Path.Combine(Source, "005_CS/support/CVL.StandardLayers.Basic.csn");
             File.Copy(csn, Path.Combine(dir, "C:/Program Files/CS/CVL.StandardLayers.Basic.csn"));
             File.Copy(csn, Path.Combine(dir, "C:/Program Files/CS\\CVL.StandardLayers.Basic.csn"));
-            File.WriteAllText(Path.Combine(dir, "J:/WP_CAD_2013/standards.accdb"), "");
             File.Copy(Path.Combine(Source, "005_CS/support/AseLayers.txt"), Path.Combine(dir, "C:\\Program Files\\AseCivil14\\Support\\AseLayers.txt"));
             foreach (string jpg in Directory.GetFiles(Path.Combine(Source, "003_ValleZo/support"), "*.JPG"))
                 File.Copy(jpg, Path.Combine(dir, "C:\\Program Files\\PrideRa14\\Support\\" + Path.GetFileName(jpg)));

@@ -46,10 +46,11 @@ namespace Tests
         }
 
         [Fact]
-        public void WithoutTheSiteDatabaseTheTableIsNotLoaded()
+        public void WithoutThePlanTypesLayerFileTheTableIsNotLoaded()
         {
             HostRun.WorkFolder();
-            File.Delete("J:/WP_CAD_2013/standards.accdb");
+            File.Delete("C:/Program Files/CS/CVL.StandardLayers.Basic.csn");
+            File.Delete("C:/Program Files/CS\\CVL.StandardLayers.Basic.csn");
             CS.DotNetInterface.saStandardLayers = null;
             File.WriteAllText("layers.dwg", Drawing);
             string t = HostRun.Run("OPEN layers.dwg\nCsDataBaseLoad\nResetColors\nLIST", "005_CS");

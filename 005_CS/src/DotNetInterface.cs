@@ -309,7 +309,7 @@ namespace CS
         public static void CsDataBaseLoad()
         {
             planType = CsRegistry.GetPlanType();
-            sDatabaseSourceFile = "J:/WP_CAD_2013/standards.accdb";
+            sDatabaseSourceFile = "C:/Program Files/CS/CVL.StandardLayers." + planType + ".csn";
             // Check for the existence of the specified database.
             if (File.Exists(sDatabaseSourceFile))
             {
