@@ -47,9 +47,17 @@ namespace Tests
         {
             UtilityOffsets();
             HostRun.WorkFolder();
-            File.WriteAllText("arc.dwg", Site.Replace("LINE 107 layer=C-WATR-PIPE start=0,10,0 end=200,10,0", "ARC 107 layer=C-WATR-PIPE center=44,0,0 radius=10 startangle=0 endangle=3.14159265358979"));
-            string t = Dialogs.Run("OPEN arc.dwg\nase_WM\n50,40\n50,80\nLIST", null, null, "005_CS");
-            Assert.Matches(@"layer=C-WATR-SERV start=44,40,0 end=4[34][.0-9]*,10,0", t);
+            // the tap above the arc's centre, then below it (a negative angle from the centre)
+            foreach (string arc in new[] { "center=44,0,0 radius=10 startangle=0 endangle=3.14159265358979", "center=44,60,0 radius=50 startangle=3.141592653589793 endangle=0" })
+            {
+                File.WriteAllText("arc.dwg", Site.Replace("LINE 107 layer=C-WATR-PIPE start=0,10,0 end=200,10,0", "ARC 107 layer=C-WATR-PIPE " + arc));
+                string t = Dialogs.Run("OPEN arc.dwg\nase_WM\n50,40\n50,80\nLIST", null, null, "005_CS");
+                Assert.Matches(@"layer=C-WATR-SERV start=44,40,0 end=4[34][.0-9]*,10,0", t);
+            }
+            // a vertical line touching a circle on its left, whose left edge lies at a negative X
+            var circle = typeof(CS.DotNetInterface).Assembly.GetType("CS.CsGeometrics").GetMethod("IntersectionLineCircle");
+            var touch = (Point3dCollection)circle.Invoke(null, new object[] { new Point3d(-6, 0, 0), 50.0, new Point3d(-56, 40, 0), new Point3d(-56, -60, 0) });
+            Assert.Equal(new Point3d(-56, 0, 0), touch[0]);
         }
 
         [Fact]

@@ -159,6 +159,7 @@ namespace CS
             {
                 dblAngle1End = Math.Atan2(p3d.Y - ArcCenter.Y,
                                           p3d.X - ArcCenter.X);
+                if (dblAngle1End < ArcAngleStart) dblAngle1End += 2 * Math.PI;
 
                 if ((((dblAngle1End > ArcAngleStart) && (dblAngle1End < ArcAngleEnd))) ||
                    csCoordinatesAreCoincident(p3d, pArcPoint1AngleStart, distanceTolerance) ||
@@ -261,7 +262,7 @@ namespace CS
                     }
 
                 }
-                else if (Math.Abs(X11 - Math.Abs(X0 - Radius)) <= _distanceTolerance)
+                else if (Math.Abs(X11 - (X0 - Radius)) <= _distanceTolerance)
                 {
                     Intersections.Add(new Point3d(X0 - Radius, Y0, Center.Z));
                 }
