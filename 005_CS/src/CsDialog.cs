@@ -90,6 +90,7 @@ namespace CS
             bExemptRemove = false;
             bUserComment = false;
             bPassive = false;
+            bQuarantine = false;
         }
         #endregion
 
