@@ -26,7 +26,6 @@ namespace CS
 		public void Initialize()
 		{
 			Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(sMessage003);
-			throw new System.Exception(sMessage002);
 		}
 
 		public void Terminate()

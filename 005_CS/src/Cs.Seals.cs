@@ -261,6 +261,7 @@ namespace CS
 
         private void SealImageAudit()
         {
+            Image imgPrevious = pnlSealImage.BackgroundImage;
             if (bAllSpecificationsSelected())
             {
                 string sImageName = ImageNameBuilder();
@@ -290,6 +291,7 @@ namespace CS
                     pnlSealImage.BackgroundImage = Image.FromFile(sSealsPath + "\\" + "nullSealImage.PNG");
                 }
             }
+            if (imgPrevious != null && imgPrevious != pnlSealImage.BackgroundImage) imgPrevious.Dispose();
         }
 
         private void SignatureAudit()

@@ -17,6 +17,7 @@ namespace CS
 
         bool bPlanTypeChanged = false; 
         string sPlanTypeFromFile;
+        string sPlanTypeInitial = VisualLispInterface.sPlanType; //Plan-Type passed in, restored when the override is reset
 
         bool bResetColors = false;
         bool bMessages = false;
@@ -232,6 +233,12 @@ namespace CS
                 tbxStatus.BackColor = System.Drawing.Color.Yellow;
                 tbxStatus.ForeColor = System.Drawing.Color.Black;
 
+            }
+            else if(VisualLispInterface.giStatus == 2)
+            {
+                VisualLispInterface.sStatus = "Transient";
+                tbxStatus.BackColor = System.Drawing.Color.Orange;
+                tbxStatus.ForeColor = System.Drawing.Color.Black;
             }
             else if(VisualLispInterface.giStatus == 3)
             {
@@ -841,6 +848,9 @@ namespace CS
                         MessageBox.Show(ex.Message.ToString());
                     }
                 }
+
+                lblPlanType.Text = sPlanTypeInitial;
+                VisualLispInterface.sPlanType = sPlanTypeInitial;
             }
 
             bPlanTypeChanged = true;

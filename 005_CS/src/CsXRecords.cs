@@ -36,7 +36,7 @@ namespace CS
 			ResultBuffer resbuf = new ResultBuffer();
 			using (Transaction t = db.TransactionManager.StartTransaction())
 			{
-				Xrecord xRec = new Xrecord();
+				Xrecord xRec = null;
 				
 				Entity entity = t.GetObject(id, OpenMode.ForRead, false) as Entity;
 				

@@ -239,7 +239,7 @@ namespace CS
             int i = 0;
             DocumentWindowCollection dObs = Autodesk.AutoCAD.ApplicationServices.Application.DocumentWindowCollection;
 
-            saOpenDrawings.Initialize();
+            Array.Clear(saOpenDrawings, 0, saOpenDrawings.Length);
             MessageBox.Show("Debug: ListOpenDrawings() 04" + dObs.Count.ToString());
             foreach (DocumentWindow oDrawing in dObs)
             {

@@ -324,7 +324,7 @@ namespace CS
 
             if (aLispArguments.Length == 3)
             {
-                doublepsilon = (double)((TypedValue)aLispArguments.GetValue(2)).Value;
+                doublepsilon = Convert.ToDouble(((TypedValue)aLispArguments.GetValue(2)).Value);
             }
             else { doublepsilon = 1e-03; }
 
@@ -364,7 +364,7 @@ namespace CS
                 return LispArguments;
             }
 
-            dbRadians = (double)((TypedValue)aLispArguments.GetValue(0)).Value;
+            dbRadians = Convert.ToDouble(((TypedValue)aLispArguments.GetValue(0)).Value);
             dbDegrees = (180.0 * (dbRadians / Math.PI));
             TypedValue[] retArray = new TypedValue[1];
             retArray[0] = new TypedValue((int)LispDataType.Double, dbDegrees);
@@ -389,7 +389,7 @@ namespace CS
                 return LispArguments;
             }
 
-            dbInput = (double)((TypedValue)aLispArguments.GetValue(0)).Value;
+            dbInput = Convert.ToDouble(((TypedValue)aLispArguments.GetValue(0)).Value);
             while ((dbInput > (2 * Math.PI)) | ((dbInput < 0)) &  ( Math.Abs ( dbInput ) > ( 2 * Math.PI ) ) )
             {
                 if ( (dbInput < 0 ) )

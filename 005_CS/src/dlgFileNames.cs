@@ -295,6 +295,7 @@ namespace CS
                     break;
                 case "Cogo file for a results of survey":
                     this.sApplication = "07";
+                    this.sClassification = "?";
                     this.radClassBaseMap.Select();
                     this.radClassSheet.Select();
                     break;

@@ -248,8 +248,9 @@ namespace CS
                     btr.AppendEntity(bref);
                     tr.AddNewlyCreatedDBObject(bref, true);
 
-                    // Set the layer and angle
+                    // Set the layer, angle and scale
                     bref.Rotation = dRotation;
+                    bref.ScaleFactors = new Scale3d(dScaleX, dScaleY, dScaleZ);
                     bref.Layer = sLayerName;
 
                     objIdNull = bref.ObjectId;
@@ -342,8 +343,16 @@ namespace CS
         static Database GetDatabaseFromFile(string SourceFileName)
         {
             Database tempDb = new Database(false, true);
-            tempDb.ReadDwgFile(SourceFileName,
-                FileOpenMode.OpenForReadAndWriteNoShare, false, null);
+            try
+            {
+                tempDb.ReadDwgFile(SourceFileName,
+                    FileOpenMode.OpenForReadAndWriteNoShare, false, null);
+            }
+            catch
+            {
+                tempDb.Dispose();
+                throw;
+            }
 
             return (tempDb);
         }
@@ -417,7 +426,7 @@ namespace CS
                 string sCurrentStyle = Autodesk.AutoCAD.ApplicationServices.
                     Application.GetSystemVariable("TEXTSTYLE").ToString();
 
-                Autodesk.AutoCAD.ApplicationServices.Application.SetSystemVariable("TEXTSTYLE", "CvlBody");
+                Autodesk.AutoCAD.ApplicationServices.Application.SetSystemVariable("TEXTSTYLE", sStyle);
 
                 // Step three: open the Model space record for write
                 BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
@@ -458,6 +467,7 @@ namespace CS
                 }
 
                 myText.Layer = sLayerName;
+                myText.Height = dHeight;
                 myText.Annotative = AnnotativeStates.False;
                 myText.TextString = sValue;
                 myText.Rotation = dRotationText;
@@ -728,7 +738,7 @@ namespace CS
 
                 myText.Annotative = AnnotativeStates.False;
                 myText.TextString = sValue;
-                myText.Rotation = dRotationTemp;
+                myText.Rotation = dRotationText;
                 myText.AlignmentPoint = pInsertion;
 
                 myText.Position = pInsertion;
