@@ -128,6 +128,33 @@ namespace Tests
         }
 
         [Fact]
+        public void VolumesWaitForABaseSurfaceAndApplyTheFactors()
+        {
+            Run("AseSurfaceBuild");
+            ValleZo.AseSurfaces.sSurfaceEG = "---";
+            ValleZo.AseSurfaces.aseSurfaceVolumeUpdate();
+            Assert.False(ValleZo.AseSurfaces.DoesSurfaceExist("AseVolume.TIN"));
+
+            Drawing();
+            File.AppendAllText("surf.dwg", "TINSURFACE 230 name=FG-ASE-TOP\nTINVOLUMESURFACE 240 name=AseVolume.TIN base=220 comparison=230 cutfactor=1.2 fillfactor=0.85\n");
+            File.WriteAllText(@"C:/Temp\AseVolumesBaseSurface.txt", "EG");
+            var script = new GatedScript("OPEN surf.dwg\nAseSurfaceMgt\nWAIT");
+            string[] figures = null;
+            Dialogs.Run(script, f =>
+            {
+                if (f.Text == "ASE Surface Mgt.")
+                    f.BeginInvoke((System.Action)(() =>
+                    {
+                        ((Button)Dialogs.Find(f, "btnVolumes")).PerformClick();
+                        figures = new[] { "tbxUnadjustedFill", "tbxFactorCut", "tbxFactorFill", "tbxAdjustedFill", "tbxAdjustedNet" }.Select(n => Dialogs.Find(f, n).Text).ToArray();
+                        f.Close();
+                        script.Release();
+                    }));
+            }, null, Part);
+            Assert.Equal(new[] { "741", "1.2", "0.85", "630", "630" }, figures);
+        }
+
+        [Fact]
         public void AboutShowsTheStoredProductValues()
         {
             Drawing();

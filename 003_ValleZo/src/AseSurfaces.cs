@@ -34,7 +34,7 @@ namespace ValleZo
         /// </summary>
         public static string[] aSurfacesCollection = new string[100];
         /// <summary>
-        /// SurfacesGetDefined2 appends names here, and EgSurfaceLoadString checks a stored
+        /// SurfacesGetDefined2 fills this with the drawing's names, and EgSurfaceLoadString checks a stored
         /// base-surface name against this list.
         /// </summary>
         public static ArrayList arlSurfaces = new ArrayList();
@@ -85,8 +85,8 @@ namespace ValleZo
         //
         public static ObjectId oSurfaceObjectId;
         /// <summary>
-        /// User-layer object ids gathered by SelectUserLayerObjects; it is replaced only when the
-        /// layer list passes that method's check, so otherwise it keeps the previous ids.
+        /// User-layer object ids gathered by SelectUserLayerObjects; it is null when the layer list
+        /// fails that method's check, so no earlier ids are kept.
         /// </summary>
         public static ObjectIdCollection oicUserBreaklineLayers;
         public static ObjectId[] AseObjectsSelected = new ObjectId[10000];
@@ -97,8 +97,8 @@ namespace ValleZo
         //
         public static string sVolumeResultsUnadjustedCut = "0";
         /// <summary>
-        /// Volume results as text in whole numbers after ShowVolumeResults divides by 27; each
-        /// holds "0" until a volume surface has been read, and keeps its last value when a later
+        /// Volume results as text in whole numbers after ShowVolumeResults divides by 27 (the two
+        /// factors as they are); each holds "0" until a volume surface has been read, and keeps its last value when a later
         /// read finds no volume surface.
         /// </summary>
         public static string sVolumeResultsUnadjustedFill = "0";
@@ -181,12 +181,13 @@ namespace ValleZo
         }
 
         /// <summary>
-        /// Appends the name of every surface in the active drawing to arlSurfaces and returns that
+        /// Refills arlSurfaces with the name of every surface in the active drawing and returns that
         /// shared list. Opening each id needs a transaction, which is disposed without Commit
         /// because only reads happen.
         /// </summary>
         public static ArrayList SurfacesGetDefined2()
         {
+            arlSurfaces.Clear();
             using (Transaction loTransaction = Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
             {
                 CivilDocument loCivilDocument = CivilApplication.ActiveDocument;
@@ -283,7 +284,7 @@ namespace ValleZo
         public static void ShowVolumeResults()
         {
             // Creates the volume surface if it is missing and both source surfaces exist, and
-            // otherwise rebuilds it, so the figures below follow the current finished-grade
+            // otherwise rebuilds the one there, so the figures below follow the current finished-grade
             // surface.
             CreateEmptyTinVolumeSurface();
             using (Transaction loTransaction = Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
@@ -294,8 +295,8 @@ namespace ValleZo
                 {
                     ObjectId oVolumeSurfaceId = SurfaceNameGetObjectId(sSurfaceTinVolume);
                     TinVolumeSurface oVolumeSurface = oVolumeSurfaceId.GetObject(OpenMode.ForRead) as TinVolumeSurface;
-                    // GetVolumeProperties supplies the unadjusted cut, fill and net volumes and
-                    // the cut and fill factors.
+                    // GetVolumeProperties supplies the unadjusted cut, fill and net volumes, the
+                    // same adjusted by the cut and fill factors, and the factors themselves.
                     Autodesk.Civil.DatabaseServices.VolumeSurfaceProperties loVolSruProp = oVolumeSurface.GetVolumeProperties();
                     //
                     sVolumeResultsUnadjustedCut = Convert.ToInt64((loVolSruProp.UnadjustedCutVolume / 27)).ToString();
@@ -306,14 +307,14 @@ namespace ValleZo
                     sVolumeResultsUnadjustedFill = Convert.ToInt64((loVolSruProp.UnadjustedFillVolume / 27)).ToString();
                     sVolumeResultsUnadjustedNet = Convert.ToInt64((loVolSruProp.UnadjustedNetVolume / 27)).ToString();
                     //
-                    sVolumeResultsAdjustedCut = Convert.ToInt64((loVolSruProp.UnadjustedCutVolume / 27)).ToString();
-                    sVolumeResultsAdjustedFill = Convert.ToInt64((loVolSruProp.UnadjustedFillVolume / 27)).ToString();
-                    sVolumeResultsAdjustedNet = Convert.ToInt64((loVolSruProp.UnadjustedNetVolume / 27)).ToString();
+                    sVolumeResultsAdjustedCut = Convert.ToInt64((loVolSruProp.AdjustedCutVolume / 27)).ToString();
+                    sVolumeResultsAdjustedFill = Convert.ToInt64((loVolSruProp.AdjustedFillVolume / 27)).ToString();
+                    sVolumeResultsAdjustedNet = Convert.ToInt64((loVolSruProp.AdjustedNetVolume / 27)).ToString();
                     //
-                    sVolumeResultsFactorCut = Convert.ToInt64(loVolSruProp.CutFactor).ToString();
-                    // The cut and fill factors go through the same Convert.ToInt64 rounding, so a
-                    // factor of 1.0 is stored as 1.
-                    sVolumeResultsFactorFill = Convert.ToInt64(loVolSruProp.FillFactor).ToString();
+                    sVolumeResultsFactorCut = loVolSruProp.CutFactor.ToString();
+                    // The cut and fill factors are stored as they are, not rounded, so a factor of
+                    // 1.0 is stored as 1 and 0.85 as 0.85.
+                    sVolumeResultsFactorFill = loVolSruProp.FillFactor.ToString();
                     //
                 }
                 loTransaction.Dispose();
@@ -443,10 +444,10 @@ namespace ValleZo
                     loTransaction.Dispose();
                 }   // transaction using
             }
-            else // no need for new volume surface so error may apply - attempt to rebuild
+            else if (DoesSurfaceExist(sSurfaceTinVolume)) // no need for new volume surface so error may apply - attempt to rebuild
             {
-                // This branch runs whenever any of the three checks fails, and rebuilds the volume
-                // surface so it follows changes in its two source surfaces.
+                // This branch runs when the volume surface already exists, and rebuilds it so it
+                // follows changes in its two source surfaces; with neither, nothing is done.
                 Document loDocument = Application.DocumentManager.MdiActiveDocument;
                 using (DocumentLock loLock = loDocument.LockDocument())
                 using (Transaction loTransaction = Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
@@ -493,7 +494,7 @@ namespace ValleZo
                     loTransaction.Dispose();
                 }   // transaction using
             }
-            else // no need for new volume surface so error may apply - attempt to rebuild
+            else if (DoesSurfaceExist(sSurfaceTinVolume)) // no need for new volume surface so error may apply - attempt to rebuild
             {
                 using (Transaction loTransaction = Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
                 {
@@ -709,7 +710,8 @@ namespace ValleZo
             // Runs only when the layer list has at least one entry and its first entry is not
             // blank after removing spaces. A list holding only a space is skipped, while a list of
             // GRADE and an empty string goes ahead with both entries, since only the first entry
-            // is tested.
+            // is tested. A skipped list leaves no ids from an earlier run.
+            oicUserBreaklineLayers = null;
             if (arlUserBreaklineLayers != null && arlUserBreaklineLayers.Count > 0 && arlUserBreaklineLayers[0].ToString().Length > 0 && (arlUserBreaklineLayers[0].ToString().Replace(" ", "")).Length > 0)
             {
                 Editor loEditor = Application.DocumentManager.MdiActiveDocument.Editor;

@@ -60,6 +60,7 @@ namespace ValleZo
         {
 
             string ds = "C:\\Program Files\\PrideRa14\\Support\\schematic_";
+            Image oldImage = this.pbx_schematic.Image;
 
             if (this.rad_backOfCurb.Checked && this.rad_top.Checked)
                 this.pbx_schematic.Image = Image.FromFile(ds + "top_boc" + ".JPG");
@@ -77,6 +78,7 @@ namespace ValleZo
             else if (this.rad_flowline.Checked && this.rad_datum.Checked)
                 this.pbx_schematic.Image = Image.FromFile(ds + "dat_fl" + ".JPG");
             else this.pbx_schematic.Image = Image.FromFile(ds + "dat_eop" + ".JPG");
+            if (oldImage != null) oldImage.Dispose();
         }
         #endregion
 
@@ -337,6 +339,7 @@ namespace ValleZo
 
         private void updateAssemblyAssignmentLocal()
         {
+            if (this.lstLocalAssemblyLibrary.SelectedItem == null) return;
             if (this.cmb_LocalCorridorElements.SelectedItem.ToString().Contains("Offset"))
             {
                 AseCommandInterface.str_assemblyLocalOffset = this.lstLocalAssemblyLibrary.SelectedItem.ToString();
@@ -352,6 +355,7 @@ namespace ValleZo
         }
         private void updateAssemblyAssignmentDivided()
         {
+            if (this.lstDividedAssemblyLibrary.SelectedItem == null) return;
             if (this.cmb_DividedCorridorElements.SelectedItem.ToString().Contains("Offset"))
             {
                 AseCommandInterface.str_assemblyDividedOffset = this.lstDividedAssemblyLibrary.SelectedItem.ToString();
@@ -376,7 +380,9 @@ namespace ValleZo
 
         private void lstLocalAssemblyLibrary_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.pbx_LocalAssemblySelected.Image = assemblyImageNameBuilder(1);
+            Image oldImage = this.pbx_LocalAssemblySelected.Image;
+            this.pbx_LocalAssemblySelected.Image = this.lstLocalAssemblyLibrary.SelectedItem == null ? null : assemblyImageNameBuilder(1);
+            if (oldImage != null) oldImage.Dispose();
         }
 
         private void lstLocalAssemblyLibrary_MouseClick(object sender, MouseEventArgs e)
@@ -386,7 +392,9 @@ namespace ValleZo
 
         private void lstDividedAssemblyLibrary_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.pbx_DividedAssemblySelected.Image = assemblyImageNameBuilder(2);
+            Image oldImage = this.pbx_DividedAssemblySelected.Image;
+            this.pbx_DividedAssemblySelected.Image = this.lstDividedAssemblyLibrary.SelectedItem == null ? null : assemblyImageNameBuilder(2);
+            if (oldImage != null) oldImage.Dispose();
         }
 
         private void lstDividedAssemblyLibrary_MouseClick(object sender, MouseEventArgs e)

@@ -212,6 +212,7 @@ namespace Autodesk.Civil.DatabaseServices
     public class TinVolumeSurface : Surface
     {
         internal ObjectId baseSurface, comparisonSurface;
+        internal double cutFactor = 1.0, fillFactor = 1.0;
         private VolumeSurfaceProperties volumes;
 
         public static ObjectId Create(string surfaceName, ObjectId baseSurface, ObjectId comparisonSurface)
@@ -221,7 +222,12 @@ namespace Autodesk.Civil.DatabaseServices
             return Append(surface);
         }
 
-        public void Rebuild() => volumes = VolumeSurfaceProperties.Between(Tin(baseSurface), Tin(comparisonSurface));
+        public void Rebuild()
+        {
+            volumes = VolumeSurfaceProperties.Between(Tin(baseSurface), Tin(comparisonSurface));
+            volumes.CutFactor = cutFactor;
+            volumes.FillFactor = fillFactor;
+        }
 
         public VolumeSurfaceProperties GetVolumeProperties()
         {
@@ -238,25 +244,32 @@ namespace Autodesk.Civil.DatabaseServices
             p.Set("comparison", comparisonSurface.Handle.ToString());
             p.Set("cut", GetVolumeProperties().UnadjustedCutVolume);
             p.Set("fill", GetVolumeProperties().UnadjustedFillVolume);
+            if (cutFactor != 1.0) p.Set("cutfactor", cutFactor);
+            if (fillFactor != 1.0) p.Set("fillfactor", fillFactor);
         }
         internal override void Read(Props p)
         {
             base.Read(p);
             baseSurface = new ObjectId(db, p.Handle("base"));
             comparisonSurface = new ObjectId(db, p.Handle("comparison"));
-            if (p.Has("cut")) volumes = new VolumeSurfaceProperties { UnadjustedCutVolume = p.Num("cut"), UnadjustedFillVolume = p.Num("fill") };
+            cutFactor = p.Num("cutfactor", 1.0);
+            fillFactor = p.Num("fillfactor", 1.0);
+            if (p.Has("cut")) volumes = new VolumeSurfaceProperties { UnadjustedCutVolume = p.Num("cut"), UnadjustedFillVolume = p.Num("fill"), CutFactor = cutFactor, FillFactor = fillFactor };
         }
     }
 
     /// <summary>Cut and fill between two TINs, measured on a 100 x 100 grid over the overlap of their extents
-    /// (stubs/README.md, "Civil surfaces"); net = fill - cut; the factors are 1.</summary>
+    /// (stubs/README.md, "Civil surfaces"); net = fill - cut; the adjusted volumes are times the surface's factors.</summary>
     public class VolumeSurfaceProperties
     {
         public double UnadjustedCutVolume { get; internal set; }
         public double UnadjustedFillVolume { get; internal set; }
         public double UnadjustedNetVolume => UnadjustedFillVolume - UnadjustedCutVolume;
-        public double CutFactor => 1.0;
-        public double FillFactor => 1.0;
+        public double AdjustedCutVolume => UnadjustedCutVolume * CutFactor;
+        public double AdjustedFillVolume => UnadjustedFillVolume * FillFactor;
+        public double AdjustedNetVolume => AdjustedFillVolume - AdjustedCutVolume;
+        public double CutFactor { get; internal set; } = 1.0;
+        public double FillFactor { get; internal set; } = 1.0;
 
         internal static VolumeSurfaceProperties Between(List<Point3d> baseTin, List<Point3d> comparisonTin)
         {
