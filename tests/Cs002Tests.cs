@@ -76,15 +76,10 @@ namespace Tests
             HostRun.WorkFolder();
             System.IO.File.WriteAllText("site.dwg", "");
             HostRun.Run("OPEN site.dwg", Part);   // the drawings stay open after the run
-            var timer = new Timer { Interval = 100 };   // closes the debugging message boxes
-            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList()) f.Close(); };
-            timer.Start();
-            try
-            {
-                Assert.Equal(new[] { "Drawing1.dwg", "site.dwg", null }, Cs002::CS.DotNetInterface.ListOpenDrawings().Take(3));
-                Assert.Equal(new[] { "Drawing1.dwg", "site.dwg", null }, CS.DotNetInterface.ListOpenDrawings().Take(3));
-            }
-            finally { timer.Dispose(); }
+            string[] listed002 = null, listed005 = null;   // the debugging message boxes closed
+            Dialogs.ThroughMessages(() => { listed002 = Cs002::CS.DotNetInterface.ListOpenDrawings(); listed005 = CS.DotNetInterface.ListOpenDrawings(); });
+            Assert.Equal(new[] { "Drawing1.dwg", "site.dwg", null }, listed002.Take(3));
+            Assert.Equal(new[] { "Drawing1.dwg", "site.dwg", null }, listed005.Take(3));
         }
 
         [Fact]

@@ -96,10 +96,7 @@ namespace Tests
             string t = Run("OsnapSetEndpoint\naccScreenUpdate\nAbcdEfg\nProtoType\nProtoTypeDialog\n(userStatusAudit)\nSendACommandToAutoCAD\nLIST");
             Assert.Equal(1, AcApp.GetSystemVariable("OSMODE"));
             AcApp.SetSystemVariable("OSMODE", 0);   // CsSettings' own OsnapSetEndpoint, its message box closed
-            var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
-            timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList().ForEach(f => f.Close());
-            typeof(CS.DotNetInterface).Assembly.GetType("CS.CsSettings").GetMethod("OsnapSetEndpoint").Invoke(null, null);
-            timer.Dispose();
+            Dialogs.ThroughMessages(() => typeof(CS.DotNetInterface).Assembly.GetType("CS.CsSettings").GetMethod("OsnapSetEndpoint").Invoke(null, null));
             Assert.Equal(1, System.Convert.ToInt32(AcApp.GetSystemVariable("OSMODE")));
             Assert.DoesNotContain("; error", t);
             Assert.DoesNotContain("Unknown command", t);

@@ -22,24 +22,6 @@ namespace Tests
         /// <summary>A mouse click on a control that has no PerformClick (a list box).</summary>
         static void Click(Control c) => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 
-        /// <summary>A click whose handler shows message boxes: Dialogs' timer is busy in the answer, so a
-        /// second timer closes each box (noting its text) while the click runs.</summary>
-        static void ClickThroughMessages(Button button, List<string> texts)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.Visible && Dialogs.MessageText(b) != null).ToList())
-                {
-                    texts.Add(Dialogs.MessageText(box));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            try { button.PerformClick(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
         /// <summary>Runs the script; answer gets each form of type TForm that opens; returns the transcript.</summary>
         static string Run<TForm>(string script, Action<TForm> answer) where TForm : Form =>
             Dialogs.Run(script, f => { if (f is TForm t) answer(t); }, null, Part);
@@ -100,13 +82,13 @@ namespace Tests
             System.Drawing.Image photo = null, typeImage = null;
             Run<CS.HeadWalls>("HeadWalls\nHeadWalls", f =>
             {
-                if (photo != null) { ClickThroughMessages(Find<Button>(f, "btnPlaceHeadwall"), messages); return; } // no type chosen
+                if (photo != null) { Dialogs.ThroughMessages(Find<Button>(f, "btnPlaceHeadwall").PerformClick, messages); return; } // no type chosen
                 var panel = Find<Panel>(f, "pnlHeadwallImages");
                 photo = panel.BackgroundImage;
                 Find<ComboBox>(f, "cbxHeadwallType").SelectedItem = "'U' Type";
                 typeImage = panel.BackgroundImage;
                 Find<NumericUpDown>(f, "numHeadwallPipeSize").Value = 24;
-                ClickThroughMessages(Find<Button>(f, "btnPlaceHeadwall"), messages);
+                Dialogs.ThroughMessages(Find<Button>(f, "btnPlaceHeadwall").PerformClick, messages);
             });
             Assert.NotNull(photo);
             Assert.NotSame(photo, typeImage);
@@ -280,7 +262,7 @@ namespace Tests
                 list.SelectedItem = "C-ROAD-CURB";
                 Find<Button>(f, "btnLoadSelected").PerformClick();
                 afterSelected = string.Join(" ", list.Items.Cast<string>());
-                ClickThroughMessages(Find<Button>(f, "btnLoadAll"), messages);
+                Dialogs.ThroughMessages(Find<Button>(f, "btnLoadAll").PerformClick, messages);
             });
             Assert.Equal(("C-ROAD-CURB C-TOPO-BRKL C-WATR-SERV C-WATR-STAN", "4  (Unused)"), (unused, count));
             Assert.Equal("C-TOPO-BRKL C-WATR-SERV C-WATR-STAN", afterSelected);

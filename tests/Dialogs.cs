@@ -18,6 +18,24 @@ namespace Tests
         internal static string MessageText(Form f) =>
             f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) as string;
 
+        /// <summary>Runs a call that shows message boxes: a timer closes each box (noting its text in texts, when
+        /// given) while the call runs, as Dialogs.Run's timer may be busy in an answer.</summary>
+        internal static void ThroughMessages(Action call, List<string> texts = null)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.Visible && MessageText(b) != null).ToList())
+                {
+                    texts?.Add(MessageText(box));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { call(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
         /// <summary>Runs the script while a timer on the host's thread hands each newly opened form to answer
         /// (once); message boxes are then closed, and so is a form the handler leaves open for 5 s. Returns the transcript
         /// and the titles (and, for message boxes, the texts) of the forms that showed.</summary>
