@@ -637,7 +637,8 @@ namespace ValleZo
         public static void SurfaceAddBreaklines(string SurfaceName)
         {
             // Refreshes ssAseBreaklineLayers from the design layers; when the selection is null or
-            // empty the surface is left unchanged, old breaklines included.
+            // empty the surface is left unchanged, old breaklines included, unless user layers are
+            // set: then the old groups are removed so the user breaklines added next don't pile up.
             SelectAseLayerObjects();
             Editor oEditor = Application.DocumentManager.MdiActiveDocument.Editor;
             if (ssAseBreaklineLayers != null && ssAseBreaklineLayers.Count > 0)
@@ -670,6 +671,19 @@ namespace ValleZo
                     //
                     oTinSurface.Rebuild();
                     //
+                    loTransaction.Commit();
+                }   // transaction using
+            }
+            else if (arlUserBreaklineLayers.Count > 0)
+            {
+                using (Transaction loTransaction = Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
+                {
+                    TinSurface oTinSurface = SurfaceNameGetObjectId(SurfaceName).GetObject(OpenMode.ForWrite) as TinSurface;
+                    while (oTinSurface.BreaklinesDefinition.Count > 0)
+                    {
+                        oTinSurface.BreaklinesDefinition.RemoveAt(0);
+                    }
+                    oTinSurface.Rebuild();
                     loTransaction.Commit();
                 }   // transaction using
             }

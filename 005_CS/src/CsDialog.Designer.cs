@@ -225,7 +225,7 @@ namespace CS
             // lblStatusInfo
             // 
             this.lblStatusInfo.AutoSize = true;
-            this.lblStatusInfo.Location = new System.Drawing.Point(35, 80);
+            this.lblStatusInfo.Location = new System.Drawing.Point(35, 64);
             this.lblStatusInfo.Name = "lblStatusInfo";
             this.lblStatusInfo.Size = new System.Drawing.Size(28, 13);
             this.lblStatusInfo.TabIndex = 8;
