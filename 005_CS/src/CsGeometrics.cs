@@ -411,13 +411,13 @@ namespace CS
 
         public static double DistanceAse(Point3d dPoint1, Point3d dPoint2)
         {
-            double x1 = (double)dPoint1.X;
-            double y1 = (double)dPoint1.Y;
-            double z1 = (double)dPoint1.Z;
+            double x1 = dPoint1.X;
+            double y1 = dPoint1.Y;
+            double z1 = dPoint1.Z;
 
-            double x2 = (double)dPoint2.X;
-            double y2 = (double)dPoint2.Y;
-            double z2 = (double)dPoint2.Z;
+            double x2 = dPoint2.X;
+            double y2 = dPoint2.Y;
+            double z2 = dPoint2.Z;
 
             return Math.Sqrt(Math.Pow(dPoint2.X - dPoint1.X, 2) + Math.Pow(dPoint2.Y - dPoint1.Y, 2) + Math.Pow(dPoint2.Z - dPoint1.Z, 2));
         }
