@@ -38,8 +38,7 @@ namespace CS
             SelectionFilter AcadSelFilter001 = new SelectionFilter(AcadTypedVal001);
 
             //Assign selected objects in drawing to a selectionset variable
-            SelectionSet AcadPrompt001;
-            return AcadPrompt001 = AcadEditor001.SelectAll(AcadSelFilter001).Value;
+            return AcadEditor001.SelectAll(AcadSelFilter001).Value;
         }
 
         //Lines, arcs and polylines on the ASE design layers listed in AseLayers.txt (null when there are none)

@@ -188,16 +188,14 @@ namespace CS
         public static string ActiveDwgGetPath()
         {
             // Returns the directory of the Active DWG as a string.
-            string obj = Convert.ToString(Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable("DWGPREFIX"));
-            return obj;
+            return Convert.ToString(Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable("DWGPREFIX"));
         } // ActiveDwgGetPath()
 
 
         public static string ActiveDwgGetName()
         {
             // Returns the name of the Active DWG as a string.
-            string stg = Convert.ToString(Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable("DWGNAME"));
-            return stg;
+            return Convert.ToString(Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable("DWGNAME"));
         } // ActiveDwgGetName()
 
 
