@@ -105,7 +105,7 @@ namespace CS
                             Point3d pLineEnd = line.EndPoint;
                             pResult = CsGeometrics.IntersectionLineLine(pServiceStart, pEndPoi, pLineStart, pLineEnd);
 
-                            if (pResult.Z != (-9999.999 * 1000))
+                            if (pResult.Z != CsGeometrics.pInvalidPoint.Z)
                                 {
                                 pMainTapLocation = pResult;
                                 }
@@ -138,7 +138,7 @@ namespace CS
                                     pServiceStart, 
                                     pEndPoi);
 
-                                if (pResult.Z != (-9999.999 * 1000))
+                                if (pResult.Z != CsGeometrics.pInvalidPoint.Z)
                                     {
                                     pMainTapLocation = pResult;
                                     }
