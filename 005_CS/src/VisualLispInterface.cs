@@ -450,14 +450,14 @@ namespace CS
                                                         Convert.ToDouble(((TypedValue)aArgs.GetValue(3)).Value));
 
                 // Other values
-                double doubleValue = Convert.ToDouble(((TypedValue)aArgs.GetValue(4)).Value);
-                Double blockRotation = Convert.ToDouble(((TypedValue)aArgs.GetValue(5)).Value);
+                double textRotation = Convert.ToDouble(((TypedValue)aArgs.GetValue(4)).Value);
+                Double textHeight = Convert.ToDouble(((TypedValue)aArgs.GetValue(5)).Value);
                 String textValue = Convert.ToString(((TypedValue)aArgs.GetValue(6)).Value);
                 String layerName = Convert.ToString(((TypedValue)aArgs.GetValue(7)).Value);
                 String textStyleName = Convert.ToString(((TypedValue)aArgs.GetValue(8)).Value);
 
                 // Call method to CreateSingleLineText
-                CsObjectCreation.CsCreateSingleLineText(p, doubleValue, blockRotation, textValue, textStyleName, layerName);
+                CsObjectCreation.CsCreateSingleLineText(p, textRotation, textHeight, textValue, textStyleName, layerName);
             } // fi ListFromAcad
         }
 
