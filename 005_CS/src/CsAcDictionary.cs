@@ -10,8 +10,6 @@ using Autodesk.AutoCAD.GraphicsInterface;
 
 using Acad = Autodesk.AutoCAD.ApplicationServices.Application;
 
-using AcActance = Autodesk.AutoCAD.ApplicationServices.Application;
-
 namespace CS
 {
     class CsAcDictionary

@@ -14,7 +14,6 @@ using Autodesk.AutoCAD.GraphicsInterface;
 
 using Acad = Autodesk.AutoCAD.ApplicationServices.Application;
 
-using AcActance = Autodesk.AutoCAD.ApplicationServices.Application;
 using AcDbSymbolTableRecord = Autodesk.AutoCAD.DatabaseServices.SymbolTableRecord;
 using AcDbSymbolTable = Autodesk.AutoCAD.DatabaseServices.SymbolTable;
 
@@ -139,7 +138,7 @@ namespace CS
                 }
 
                 Form CsDialog = new CsDialog();
-                AcActance.ShowModalDialog(CsDialog);
+                Acad.ShowModalDialog(CsDialog);
                 TypedValue[] aInterface00;
                 aInterface00 = new TypedValue[1];
                 aInterface00[0] = new TypedValue((int)LispDataType.Int16, giStatus);
@@ -181,7 +180,7 @@ namespace CS
                 //
 
                 Form CsStormPipeProperties = new CsStormPipeProperties();
-                AcActance.ShowModalDialog(CsStormPipeProperties);
+                Acad.ShowModalDialog(CsStormPipeProperties);
                 TypedValue[] aInterface00;
                 aInterface00 = new TypedValue[4];
                 aInterface00[0] = new TypedValue((int)LispDataType.Text, stormPipeId);
@@ -413,7 +412,7 @@ namespace CS
             System.Array aLispArguments = LispArguments.AsArray();
 
             Form netPipeDiameterSelect = new PipeSizeSelection();
-            AcActance.ShowModalDialog(netPipeDiameterSelect);
+            Acad.ShowModalDialog(netPipeDiameterSelect);
             ResultBuffer rbRetVal;
             TypedValue[] retArray = new TypedValue[1];
             retArray[0] = new TypedValue((int)LispDataType.Int16, PipeSizeSelection.iPipeDiameter);
