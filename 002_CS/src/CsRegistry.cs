@@ -361,11 +361,11 @@ namespace CS {
             if (Registry.GetValue(RegKeyCsFileNaming, "Specifications", null) != null) {
                 return (string[])Registry.GetValue(RegKeyCsFileNaming, "Specifications", null);
 			} else {
-                string[] u = { "<>", "00", "01", "02", 
+                string[] saSpecifications = { "<>", "00", "01", "02", 
                                "Page", 
                                "Phase1", 
                                "Phase2" };
-                RegKeyStoreStringArray(RegKeyCsFileNaming, "Specifications", u);
+                RegKeyStoreStringArray(RegKeyCsFileNaming, "Specifications", saSpecifications);
                 return (string[])Registry.GetValue(RegKeyCsFileNaming, "Specifications", null);
 			}
 		}
