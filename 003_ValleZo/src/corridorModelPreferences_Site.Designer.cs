@@ -150,11 +150,11 @@ namespace ValleZo
         }
         private void load_pavementThicknessDivided()
         {
-            this.num_pavementThicknessDivided.Value = (decimal)AseCommandInterface.dbl_pavementThicknessDivided;
+            this.num_pavementThicknessDivided.Value = AseCommandInterface.dbl_pavementThicknessDivided;
         }
         private void load_pavementThicknessLocal()
         {
-            this.num_pavementThicknessLocal.Value = (decimal)AseCommandInterface.dbl_pavementThicknessLocal;
+            this.num_pavementThicknessLocal.Value = AseCommandInterface.dbl_pavementThicknessLocal;
         }
 
         private void load_incrementLinearNormal()
