@@ -86,11 +86,8 @@ namespace ValleZo
         #region Input Load Methods
         private void load_assemblies()
         {
-            string assemblyName;
-
-            foreach (string assemblyName_OND in AseCommandInterface.arr_assemblies)
+            foreach (string assemblyName in AseCommandInterface.arr_assemblies)
             {
-                assemblyName = assemblyName_OND;
                 if (assemblyName != null && assemblyName.Length > 1)
                 {
                     this.lstLocalAssemblyLibrary.Items.Add(assemblyName);
